@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO.Ports;
 using System.Windows.Forms;
-using ActiproSoftware.SyntaxEditor;
 
 namespace SelbeRen
 {

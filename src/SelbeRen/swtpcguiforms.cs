@@ -1,4 +1,3 @@
-using ActiproSoftware.SyntaxEditor;
 using System;
 using System.ComponentModel;
 using System.Drawing;
