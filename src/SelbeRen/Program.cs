@@ -56,6 +56,103 @@ namespace SelbeRen
             Application.Run(_mainForm);
         }
 
+        public static List<IODevice> Devices = new List<IODevice>();
+
+        /// <summary>
+        /// Builds the machine that ConfigSection names, its CPU first (devices reach it from their
+        /// Init), then one device per BoardConfiguration/Board, and starts Program.CpuThread.
+        /// </summary>
+        public static void StartMachine()
+        {
+            if (ConfigSection.Contains("6809"))
+            {
+                _cpu = new Cpu6809();
+            }
+            else
+            {
+                _cpu = new Cpu6800();
+            }
+            LoadDebugSettings();
+
+            Devices.Clear();
+            Dictionary<string, int> controllersOfType = new Dictionary<string, int>();
+            string boards = ConfigSection + "/BoardConfiguration/Board";
+            for (int boardId = 0; boardId < 16; boardId++)
+            {
+                string type = GetConfigurationAttribute(boards, "Type", boardId.ToString(), "");
+                IODevice device = CreateDevice(type);
+                if (device == null)
+                {
+                    continue;
+                }
+                int whichController;
+                controllersOfType.TryGetValue(type, out whichController);
+                controllersOfType[type] = whichController + 1;
+
+                ushort baseAddress = Convert.ToUInt16(GetConfigurationAttribute(boards, "BaseAddress", boardId.ToString(), "0"), 16);
+                int numberOfBytes = GetConfigurationAttribute(boards, "NumberOfBytes", boardId.ToString(), 4);
+                bool interruptEnabled = GetConfigurationAttribute(boards, "InterruptEnabled", boardId.ToString(), 0) != 0;
+
+                device.m_nInterruptMask = (UInt32)1 << boardId;
+                _cpu.Memory.MapDevice(device, baseAddress, numberOfBytes);
+                device.Init(whichController, _cpu.Memory.MemorySpace, baseAddress, boardId, interruptEnabled);
+                Devices.Add(device);
+            }
+
+            CpuThread = new Thread(_cpu.Run);
+            CpuThread.Name = "CPU";
+            CpuThread.Start();
+        }
+
+        public static IODevice CreateDevice(string type)
+        {
+            switch (type)
+            {
+                case "ACIA": return new ACIA();
+                case "UIO": return new UIO();
+                case "SDCARD": return new SDCARD();
+                case "M146818": return new M146818();
+                case "Altair680bPorts": return new Altair680bPorts();
+                case "CPrinter": return new CPrinter();
+                case "FD_2": return new FD_2();
+                case "DMAF1": return new DMAF1();
+                case "DMAF2": return new DMAF2();
+                case "DMAF3": return new DMAF3();
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Loads Global/DebugInfo into the CPU as the breakpoint and exclusion dialogs apply their
+        /// lists: entries that are not hex are left out, and "C000" alone is the range C000-C000.
+        /// </summary>
+        public static void LoadDebugSettings()
+        {
+            System.Globalization.NumberStyles hex = System.Globalization.NumberStyles.HexNumber;
+            foreach (string address in GetConfigurationAttribute("Global/DebugInfo/BreakPoints", "values", "").Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                uint value;
+                if (UInt32.TryParse(address, hex, null, out value))
+                {
+                    _cpu.BreakpointAddress.Add((ushort)value);
+                }
+            }
+            _cpu.BreakpointsEnabled = GetConfigurationAttribute("Global/DebugInfo/BreakPoints", "enabled", 0) == 1;
+
+            ExcludedAddressRangesFromSingleStep.Clear();
+            foreach (string range in GetConfigurationAttribute("Global/DebugInfo/Exclude", "values", "").Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] ends = range.Split('-');
+                AddressPair pair = new AddressPair();
+                if (ends.Length <= 2 && ushort.TryParse(ends[0], hex, null, out pair.start)
+                    && ushort.TryParse(ends[ends.Length - 1], hex, null, out pair.end))
+                {
+                    ExcludedAddressRangesFromSingleStep.Add(pair);
+                }
+            }
+            _cpu.ExcludeSingleStepEnabled = GetConfigurationAttribute("Global/DebugInfo/Exclude", "enabled", 0) == 1;
+        }
+
         public static void DoEvents()
         {
             Application.DoEvents();

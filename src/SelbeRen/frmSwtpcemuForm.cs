@@ -47,8 +47,42 @@ namespace SelbeRen
 
             SuspendLayout();
 
-            menuStripMain.Items.Add(new ToolStripMenuItem("&File", null,
-                new ToolStripMenuItem("E&xit", null, (s, e) => Close())));
+            menuStripMain.Items.AddRange(new ToolStripItem[] {
+                new ToolStripMenuItem("&File", null,
+                    new ToolStripMenuItem("&Load S1...", null, (s, e) => ShowDialog(new frmDialogLoadS1File())),
+                    new ToolStripMenuItem("Select &Capture File...", null, (s, e) => ShowDialog(new frmDialogSelectCaptureFile())),
+                    new ToolStripMenuItem("E&xit", null, (s, e) => Close())),
+                new ToolStripMenuItem("&Configure", null,
+                    new ToolStripMenuItem("&Console...", null, (s, e) => ShowDialog(new frmDialogConfigConsole())),
+                    new ToolStripMenuItem("&Processor...", null, (s, e) => ShowDialog(new frmDialogConfigProcessor())),
+                    new ToolStripMenuItem("&MP-S...", null, (s, e) => ShowDialog(new frmDialogConfigMps())),
+                    new ToolStripMenuItem("&8274...", null, (s, e) => ShowDialog(new frmDialogConfig8274())),
+                    new ToolStripMenuItem("MP-&T...", null, (s, e) => ShowDialog(new frmDialogConfigMpt())),
+                    new ToolStripMenuItem("&FDC...", null, (s, e) => ShowDialog(new frmDialogConfigFdc())),
+                    new ToolStripMenuItem("&DMA...", null, (s, e) => ShowDialog(new frmDialogConfigDma())),
+                    new ToolStripMenuItem("DMF&3...", null, (s, e) => ShowDialog(new frmDialogConfigDmf3())),
+                    new ToolStripMenuItem("PIA-&IDE...", null, (s, e) => ShowDialog(new frmDialogConfigPiaide())),
+                    new ToolStripMenuItem("TTL-ID&E...", null, (s, e) => ShowDialog(new frmDialogConfigTtlide())),
+                    new ToolStripMenuItem("MP-I&D...", null, (s, e) => ShowDialog(new frmDialogConfigureMpid())),
+                    new ToolStripMenuItem("PC&Stream...", null, (s, e) => ShowDialog(new frmDialogConfigPcstream())),
+                    new ToolStripMenuItem("P&rinter...", null, (s, e) => ShowDialog(new frmDialogConfigPrt())),
+                    new ToolStripSeparator(),
+                    new ToolStripMenuItem("&Keyboard Map...", null, (s, e) => ShowDialog(new frmDialogKeyboardMap())),
+                    new ToolStripMenuItem("&Options...", null, (s, e) => ShowDialog(new frmDialogOptions())),
+                    new ToolStripMenuItem("Pre&ferences...", null, (s, e) => ShowDialog(new Forms.frmPreferences()))),
+                new ToolStripMenuItem("&Debug", null,
+                    new ToolStripMenuItem("&Breakpoints...", null, (s, e) => ShowDialog(new frmDialogBreakpoints())),
+                    new ToolStripMenuItem("&Exclude From Single Step...", null, (s, e) => ShowDialog(new frmDialogExcludeFromSingleStep())),
+                    new ToolStripMenuItem("&Registers and Memory...", null, (s, e) => ShowRegistersAndMemory()),
+                    new ToolStripMenuItem("&Debug Window...", null, (s, e) => ShowDialog(new frmDialogDebugWindow())),
+                    new ToolStripMenuItem("&Peek Frequency...", null, (s, e) => ShowDialog(new frmDialogGetPeekFreq()))),
+                new ToolStripMenuItem("D&isk", null,
+                    new ToolStripMenuItem("&SIR Edit...", null, (s, e) => ShowDialog(new frmDialogSirEdit())),
+                    new ToolStripMenuItem("S&can Disk...", null, (s, e) => ShowDialog(new frmDialogScanDisk())),
+                    new ToolStripMenuItem("&Hard Drive Parameters...", null, (s, e) => ShowDialog(new frmDialogHardDriveParameters(true)))),
+                new ToolStripMenuItem("&Help", null,
+                    new ToolStripMenuItem("&Special Keys...", null, (s, e) => ShowDialog(new frmSpecialKeysHelp())))
+            });
             menuStripMain.Dock = DockStyle.Top;
 
             terminalControl.Name = "terminalControl";
@@ -80,8 +114,104 @@ namespace SelbeRen
             Name = "frmSwtpcemuForm";
             Text = "SelbeRen - " + Program.ConfigSection;
 
+            Shown += frmSwtpcemuForm_Shown;
+            FormClosing += frmSwtpcemuForm_FormClosing;
+
             ResumeLayout(false);
             PerformLayout();
+        }
+
+        private void ShowDialog(Form dialog)
+        {
+            using (dialog)
+            {
+                dialog.ShowDialog(this);
+            }
+        }
+
+        public void ShowRegistersAndMemory()
+        {
+        }
+
+        /// <summary>
+        /// The special keys that frmSpecialKeysHelp lists.
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            switch (keyData)
+            {
+                case Keys.Control | Keys.F1: KillCpu(); return true;
+                case Keys.Control | Keys.F2: ResetCpu(); return true;
+                case Keys.Control | Keys.F3: StartConsoleDump(); return true;
+                case Keys.Control | Keys.F4: StopConsoleDump(); return true;
+                case Keys.Control | Keys.F5: FlushConsoleDump(); return true;
+                case Keys.Control | Keys.F6: ReloadDriveMaps(); return true;
+                case Keys.Control | Keys.F7: Program.TraceEnabled = !Program.TraceEnabled; return true;
+                case Keys.Control | Keys.F8: FlushTraceBuffer(); return true;
+                case Keys.F8: TypeOS9DateTime(); return true;
+                case Keys.F9: TypeClipboard(); return true;
+                case Keys.F11: TypeFlexDate(); return true;
+                case Keys.Control | Keys.F11: TypeUniFlexDate(); return true;
+                case Keys.F12: IODevice.DebugOutputEnabled = !IODevice.DebugOutputEnabled; return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        private void KillCpu()
+        {
+        }
+
+        private void ResetCpu()
+        {
+        }
+
+        private void FlushTraceBuffer()
+        {
+        }
+
+        private void StartConsoleDump()
+        {
+        }
+
+        private void StopConsoleDump()
+        {
+        }
+
+        private void FlushConsoleDump()
+        {
+        }
+
+        private void TypeOS9DateTime()
+        {
+        }
+
+        private void TypeClipboard()
+        {
+        }
+
+        private void TypeFlexDate()
+        {
+        }
+
+        private void TypeUniFlexDate()
+        {
+        }
+
+        private void ReloadDriveMaps()
+        {
+        }
+
+        private void frmSwtpcemuForm_Shown(object sender, EventArgs e)
+        {
+            Program.StartMachine();
+        }
+
+        private void frmSwtpcemuForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (Program._cpu != null)
+            {
+                Program._cpu.Stop();
+            }
         }
 
         /// <summary>
