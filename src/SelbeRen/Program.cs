@@ -80,7 +80,7 @@ namespace SelbeRen
             for (int boardId = 0; boardId < 16; boardId++)
             {
                 string type = GetConfigurationAttribute(boards, "Type", boardId.ToString(), "");
-                IODevice device = CreateDevice(type);
+                IODevice device = CreateDevice(type, boardId);
                 if (device == null)
                 {
                     continue;
@@ -104,7 +104,7 @@ namespace SelbeRen
             CpuThread.Start();
         }
 
-        public static IODevice CreateDevice(string type)
+        public static IODevice CreateDevice(string type, int boardId)
         {
             switch (type)
             {
