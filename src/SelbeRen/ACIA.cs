@@ -204,7 +204,7 @@ namespace SelbeRen
                         case 0x23:          // 00100011
                         case 0x43:          // 01000011
                         case 0x63:          // 01100011
-                            masked = (byte)(b & 0x60);
+                            masked = (byte)((b & 0x60) >> 5);
 
                             switch ((byte)masked)
                             {

@@ -269,7 +269,8 @@ namespace SelbeRen
 
         public override byte Read(ushort m)
         {
-            ClearInterrupt();
+            if (!peeking)
+                ClearInterrupt();
 
             byte b = 0xff;
             // Odd addresses are the register select and read back as 0xFF; even addresses go to

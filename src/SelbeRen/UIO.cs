@@ -133,7 +133,7 @@ namespace SelbeRen
             Int32 iIndex;
 
             // The status starts with the transmitter-ready bit set and no data waiting.
-            m_ACIA_StatusRegister = (byte)ACIA_STATUS.ACIA_TDRE;
+            m_D_ACIACtrlPortRegister = (byte)ACIA_STATUS.ACIA_TDRE;
 
             m_nInterruptEnabledArray = bInterruptEnabled;
             m_nInterruptMaskArray = m_nInterruptMask;
