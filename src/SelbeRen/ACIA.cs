@@ -237,8 +237,9 @@ namespace SelbeRen
                         byte igc;
 
                         // Discards host input that arrived before the port was configured, so the
-                        // program does not see stale bytes.
-                        if (m_hCommPort[parIndex] != null && m_nResetACIA[parIndex] == true)
+                        // program does not see stale bytes. Mono's ReadExisting waits for input when
+                        // none is there, so it is called only when some is.
+                        if (m_hCommPort[parIndex] != null && m_nResetACIA[parIndex] == true && m_hCommPort[parIndex].BytesToRead > 0)
                         {
                             string unusedData = m_hCommPort[parIndex].ReadExisting();
                         }

@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml;
 
 namespace SelbeRen
 {
@@ -26,6 +29,58 @@ namespace SelbeRen
 
         public byte b;
         public UInt16 m;
+
+        public AHOConfig ahoConfig = new AHOConfig();
+        /// <summary>The additional parameters as "name=value" pairs joined by ';', or "".</summary>
+        public string additionalParametersString = "";
+
+        /// <summary>
+        /// Reads the add-on named by the board's AHODll (relative to the configuration's folder),
+        /// AHONamespace and AHOClass attributes and its AdditionalParameter Name/Value children,
+        /// loads the assembly and creates the instance. With parameters, methods[0] is the Init that
+        /// takes the parameter string.
+        /// </summary>
+        public AHO(int boardId)
+        {
+            string board = Program.ConfigSection + "/BoardConfiguration/Board";
+            ahoConfig.ahoDll = Program.GetConfigurationAttribute(board, "AHODll", boardId.ToString(), "");
+            ahoConfig.ahoNamespace = Program.GetConfigurationAttribute(board, "AHONamespace", boardId.ToString(), "");
+            ahoConfig.ahoClass = Program.GetConfigurationAttribute(board, "AHOClass", boardId.ToString(), "");
+            ahoConfig.additionalParameters = new List<AHOAdditionalParameter>();
+
+            XmlDocument doc = new XmlDocument();
+            doc.Load(Program.configFileName);
+            List<string> pairs = new List<string>();
+            foreach (XmlElement element in doc.DocumentElement.SelectNodes(board + "[@ID='" + boardId + "']/AdditionalParameter"))
+            {
+                AHOAdditionalParameter parameter = new AHOAdditionalParameter();
+                parameter.name = element.GetAttribute("Name");
+                parameter.value = element.GetAttribute("Value");
+                ahoConfig.additionalParameters.Add(parameter);
+                pairs.Add(parameter.name + "=" + parameter.value);
+            }
+            additionalParametersString = String.Join(";", pairs);
+
+            string path = Program.NormalizeFileNameToDefaultPath(ahoConfig.ahoDll);
+            if (!Path.IsPathRooted(path))
+            {
+                path = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(Program.configFileName)), path);
+            }
+            assembly = Assembly.LoadFrom(path);
+            type = assembly.GetType(ahoConfig.ahoNamespace + "." + ahoConfig.ahoClass, true);
+            instance = Activator.CreateInstance(type);
+
+            Type[] initTypes = { typeof(int), typeof(byte[]), typeof(UInt16), typeof(int), typeof(bool), typeof(string) };
+            if (pairs.Count == 0)
+            {
+                Array.Resize(ref initTypes, 5);
+            }
+            methods = new MethodInfo[4];
+            methods[0] = type.GetMethod("Init", initTypes);
+            methods[1] = type.GetMethod("Read", new Type[] { typeof(UInt16) });
+            methods[2] = type.GetMethod("Write", new Type[] { typeof(UInt16), typeof(byte) });
+            methods[3] = type.GetMethod("Peek", new Type[] { typeof(UInt16) });
+        }
 
         public override void Init(int nWhichController, byte[] sMemoryBase, UInt16 sBaseAddress,
             int nRow, bool bInterruptEnabled)

@@ -264,6 +264,13 @@ namespace SelbeRen
                     regmon = IntToBCD5((uint)_now.Month, 1)[0];
                     regyea = IntToBCD5((uint)(_now.Year - 2000), 1)[0];
                 }
+
+                // 12-hour form (register B bit 1 clear): hours 1-12, bit 7 set for PM.
+                if (!hourMode24)
+                {
+                    uint hour12 = (uint)(_now.Hour % 12 == 0 ? 12 : _now.Hour % 12);
+                    reghou = (byte)((dataModeBinary ? (byte)hour12 : IntToBCD5(hour12, 1)[0]) | (_now.Hour >= 12 ? 0x80 : 0));
+                }
             }
         }
 
@@ -590,6 +597,10 @@ namespace SelbeRen
                         _hou = BCDToInt(reghou);
                         _min = BCDToInt(regmin);
                         _sec = BCDToInt(regsec);
+                    }
+                    if (!hourMode24)
+                    {
+                        _hou = (dataModeBinary ? (uint)(reghou & 0x7F) : BCDToInt((byte)(reghou & 0x7F))) % 12 + ((reghou & 0x80) != 0 ? 12u : 0u);
                     }
 
                     now = new DateTime((int)(_yea + 2000), (int)_mon, (int)_day, (int)_hou, (int)_min, (int)_sec);

@@ -95,7 +95,15 @@ namespace SelbeRen
 
                 device.m_nInterruptMask = (UInt32)1 << boardId;
                 _cpu.Memory.MapDevice(device, baseAddress, numberOfBytes);
-                device.Init(whichController, _cpu.Memory.MemorySpace, baseAddress, boardId, interruptEnabled);
+                AHO addOn = device as AHO;
+                if (addOn != null && addOn.additionalParametersString != "")
+                {
+                    device.Init(whichController, _cpu.Memory.MemorySpace, baseAddress, boardId, interruptEnabled, addOn.additionalParametersString);
+                }
+                else
+                {
+                    device.Init(whichController, _cpu.Memory.MemorySpace, baseAddress, boardId, interruptEnabled);
+                }
                 Devices.Add(device);
             }
 
@@ -114,6 +122,7 @@ namespace SelbeRen
                 case "M146818": return new M146818();
                 case "Altair680bPorts": return new Altair680bPorts();
                 case "CPrinter": return new CPrinter();
+                case "AHO": return new AHO(boardId);
                 case "FD_2": return new FD_2();
                 case "DMAF1": return new DMAF1();
                 case "DMAF2": return new DMAF2();

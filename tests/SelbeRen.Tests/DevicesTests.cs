@@ -1,0 +1,323 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Ports;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
+using System.Threading;
+using Microsoft.CSharp;
+using SelbeRen;
+using Xunit;
+
+namespace SelbeRen.Tests
+{
+    public class DevicesTests : IDisposable
+    {
+        private Process m_socat;
+        private SerialPort m_farEnd;
+
+        private static Memory Bus
+        {
+            get { return Program._cpu.Memory; }
+        }
+
+        /// <summary>Builds the machine from a configuration naming these boards.</summary>
+        private static void Start(string machine, string boards, string more = "")
+        {
+            ConfigurationTests.UseConfiguration("<Configuration><" + machine + "><BoardConfiguration>" + boards +
+                "</BoardConfiguration>" + more + "</" + machine + "></Configuration>");
+            Program.ConfigSection = machine;
+            Program.StartMachine();
+            // The CPU thread sets Running as it starts; a Stop before that would be lost.
+            while (!Program._cpu.Running)
+            {
+                Thread.Sleep(1);
+            }
+        }
+
+        [DllImport("__Internal")]
+        private static extern void mono_dllmap_insert(IntPtr assembly, string dll, string func, string tdll, string tfunc);
+
+        private static bool s_ptyOpens;
+
+        /// <summary>
+        /// Starts socat with a pseudo-terminal pair, opens the far end for the test and returns the
+        /// near end for the configuration.
+        /// </summary>
+        private string PtyPair()
+        {
+            // Debian's Mono 6.8 opens a serial port only if setting DTR succeeds or fails with
+            // EINVAL; on a pseudo-terminal, Linux 5.13 and later fail it with ENOTTY. Setting the
+            // modem lines is made a no-op (isatty) for this process so that a pty stands in for a
+            // COM port; the mapping takes effect before the first port is opened.
+            if (!s_ptyOpens)
+            {
+                mono_dllmap_insert(IntPtr.Zero, "MonoPosixHelper", "set_signal", "libc.so.6", "isatty");
+                mono_dllmap_insert(IntPtr.Zero, "MonoPosixHelper", null, "libMonoPosixHelper.so", null);
+                s_ptyOpens = true;
+            }
+            ProcessStartInfo info = new ProcessStartInfo("socat", "-d -d pty,raw,echo=0 pty,raw,echo=0");
+            info.UseShellExecute = false;
+            info.RedirectStandardError = true;
+            m_socat = Process.Start(info);
+            string[] ends = new string[2];
+            for (int found = 0; found < 2;)
+            {
+                Match match = Regex.Match(m_socat.StandardError.ReadLine(), "PTY is (\\S+)");
+                if (match.Success)
+                {
+                    ends[found++] = match.Groups[1].Value;
+                }
+            }
+            m_farEnd = new SerialPort(ends[1]);
+            m_farEnd.ReadTimeout = 3000;
+            m_farEnd.Open();
+            return ends[0];
+        }
+
+        private string ReadFarEnd(int count)
+        {
+            char[] text = new char[count];
+            for (int i = 0; i < count; i++)
+            {
+                text[i] = (char)m_farEnd.ReadByte();
+            }
+            return new string(text);
+        }
+
+        /// <summary>Polls the status at statusAddress until RDRF, then reads the data register.</summary>
+        private static byte Receive(ushort statusAddress, ushort dataAddress)
+        {
+            DateTime giveUp = DateTime.Now.AddSeconds(3);
+            while ((Bus.LoadMemoryByte(statusAddress) & 0x01) == 0)
+            {
+                Assert.True(DateTime.Now < giveUp, "nothing received");
+                Thread.Sleep(5);
+            }
+            return Bus.LoadMemoryByte(dataAddress);
+        }
+
+        public void Dispose()
+        {
+            if (Program._cpu != null)
+            {
+                Program._cpu.Stop();
+                Program.CpuThread.Join();
+            }
+            if (m_socat != null)
+            {
+                m_socat.Kill();
+                m_socat.WaitForExit();
+            }
+            if (m_farEnd != null)
+            {
+                m_farEnd.Close();
+            }
+            foreach (IODevice device in Program.Devices)
+            {
+                if (device is ACIA)
+                {
+                    foreach (SerialPort port in ((ACIA)device).m_hCommPort)
+                    {
+                        port.Close();
+                    }
+                }
+                if (device is UIO)
+                {
+                    SerialPort port = (SerialPort)typeof(UIO).GetField("m_hCommPort", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(device);
+                    if (port != null)
+                    {
+                        port.Close();
+                    }
+                }
+                if (device is M146818)
+                {
+                    ((M146818)device).Dispose();
+                }
+            }
+            Program.Devices.Clear();
+        }
+
+        [Fact]
+        public void MpsPortSendsAndReceivesOverTheHostPort()
+        {
+            string pty = PtyPair();
+            Start("SWTPC6800", "<Board ID=\"2\" Type=\"ACIA\" BaseAddress=\"8008\" NumberOfBytes=\"8\" />",
+                "<SerialPorts><Board_Port ID=\"2_1\" COMPort=\"" + pty + "\" /></SerialPorts>");
+
+            Bus.StoreMemoryByte(0x8008, 0x03);
+            Bus.StoreMemoryByte(0x8008, 0x15);
+            Bus.StoreMemoryByte(0x8009, (byte)'H');
+            Bus.StoreMemoryByte(0x8009, (byte)'i');
+            Assert.Equal("Hi", ReadFarEnd(2));
+
+            m_farEnd.Write("ok");
+            Assert.Equal((byte)'o', Receive(0x8008, 0x8009));
+            Assert.Equal((byte)'k', Receive(0x8008, 0x8009));
+        }
+
+        [Fact]
+        public void AciaControlWordSetsDivideWordAndTransmitInterrupt()
+        {
+            string pty = PtyPair();
+            Start("SWTPC6800", "<Board ID=\"2\" Type=\"ACIA\" BaseAddress=\"8008\" NumberOfBytes=\"8\" InterruptEnabled=\"1\" />",
+                "<SerialPorts><Board_Port ID=\"2_1\" COMPort=\"" + pty + "\" BaudRate=\"1200\" /></SerialPorts>");
+            SerialPort port = ((ACIA)Program.Devices[0]).m_hCommPort[0];
+
+            // Divide by 16, 8 bits, no parity, 1 stop bit; transmit interrupt off. (A pty takes
+            // no parity or 7-bit words, so the word selects tried here are 8 bits, 1 or 2 stop bits.)
+            Bus.StoreMemoryByte(0x8008, 0x03);
+            Bus.StoreMemoryByte(0x8008, 0x15);
+            Assert.Equal(new object[] { 1200, 8, Parity.None, StopBits.One }, new object[] { port.BaudRate, port.DataBits, port.Parity, port.StopBits });
+            Bus.StoreMemoryByte(0x8009, 0x41);
+            Assert.False(Program._cpu.IrqPending);
+
+            // Divide by 64, 8 bits, 2 stop bits; transmit interrupt on (reset word $23).
+            Bus.StoreMemoryByte(0x8008, 0x23);
+            Bus.StoreMemoryByte(0x8008, 0x12);
+            Assert.Equal(new object[] { 300, StopBits.Two }, new object[] { port.BaudRate, port.StopBits });
+            Bus.StoreMemoryByte(0x8009, 0x41);
+            Assert.True(Program._cpu.IrqPending);
+            Assert.Equal(0x82, Bus.LoadMemoryByte(0x8008) & 0x82);
+
+            // Reading the data register releases it; reset word $43 leaves the interrupt off.
+            Bus.LoadMemoryByte(0x8009);
+            Assert.False(Program._cpu.IrqPending);
+            Bus.StoreMemoryByte(0x8008, 0x43);
+            Bus.StoreMemoryByte(0x8008, 0x15);
+            Bus.StoreMemoryByte(0x8009, 0x41);
+            Assert.False(Program._cpu.IrqPending);
+        }
+
+        [Fact]
+        public void UioSerialAndParallelPortsAnswerAtTheBoardOffsets()
+        {
+            string pty = PtyPair();
+            Start("SWTPC6809", "<Board ID=\"1\" Type=\"UIO\" BaseAddress=\"E080\" NumberOfBytes=\"16\" FD3712=\"0\" PortName=\"" + pty + "\" />");
+
+            Assert.Equal(0x02, Bus.LoadMemoryByte(0xE086));
+            Bus.StoreMemoryByte(0xE086, 0x03);
+            Bus.StoreMemoryByte(0xE086, 0x15);
+            Bus.StoreMemoryByte(0xE087, (byte)'U');
+            Assert.Equal("U", ReadFarEnd(1));
+            m_farEnd.Write("v");
+            Assert.Equal((byte)'v', Receive(0xE086, 0xE087));
+
+            // PIA: with control bit 2 clear the data offset sets the direction mask.
+            Bus.StoreMemoryByte(0xE088, 0x00);
+            Bus.StoreMemoryByte(0xE089, 0xF0);
+            Bus.StoreMemoryByte(0xE088, 0x04);
+            Bus.StoreMemoryByte(0xE089, 0xFF);
+            Assert.Equal(0xF0, Bus.PeekMemoryByte(0xE089));
+        }
+
+        private static byte Clock(int register)
+        {
+            Bus.StoreMemoryByte(0xE051, (byte)register);
+            return Bus.LoadMemoryByte(0xE050);
+        }
+
+        private static void SetClock(int register, byte value)
+        {
+            Bus.StoreMemoryByte(0xE051, (byte)register);
+            Bus.StoreMemoryByte(0xE050, value);
+        }
+
+        private static int Bcd(byte value)
+        {
+            return (value >> 4) * 10 + (value & 0x0F);
+        }
+
+        [Fact]
+        public void ClockRegistersReadAsTheHostTime()
+        {
+            Start("SWTPC6809", "<Board ID=\"3\" Type=\"M146818\" BaseAddress=\"E050\" NumberOfBytes=\"4\" />");
+
+            DateTime clock = new DateTime(2000 + Bcd(Clock(9)), Bcd(Clock(8)), Bcd(Clock(7)), Bcd(Clock(4)), Bcd(Clock(2)), Bcd(Clock(0)));
+            Assert.InRange((DateTime.Now - clock).TotalSeconds, -3, 3);
+            Assert.Equal((int)DateTime.Now.DayOfWeek, Clock(6));
+
+            SetClock(14, 0x77);
+            SetClock(63, 0x88);
+            Assert.Equal(new byte[] { 0x77, 0x88 }, new byte[] { Clock(14), Clock(63) });
+        }
+
+        [Fact]
+        public void ClockHoursFollowRegisterBInBcdBinaryAnd12HourForms()
+        {
+            Start("SWTPC6809", "<Board ID=\"3\" Type=\"M146818\" BaseAddress=\"E050\" NumberOfBytes=\"4\" />");
+            SetClock(11, 0x02);
+            SetClock(7, 0x15);
+            SetClock(8, 0x06);
+            SetClock(9, 0x24);
+            SetClock(4, 0x23);
+            SetClock(2, 0x45);
+            SetClock(10, 0x28);
+
+            // BCD, 12 hour: 23 o'clock reads as PM 11.
+            SetClock(11, 0x00);
+            Thread.Sleep(50);
+            Assert.Equal(0x91, Clock(4));
+
+            // PM 1 written in the 12-hour form reads 13 in the 24-hour form.
+            SetClock(4, 0x81);
+            SetClock(11, 0x02);
+            Thread.Sleep(50);
+            Assert.Equal(0x13, Clock(4));
+            Assert.Equal(0x24, Clock(9));
+
+            // Binary: switching the data mode reloads the host time in binary.
+            SetClock(11, 0x06);
+            Assert.Equal(DateTime.Now.Year - 2000, Clock(9));
+
+            // Binary, 12 hour: AM 12 is midnight.
+            SetClock(11, 0x04);
+            SetClock(4, 0x0C);
+            SetClock(11, 0x06);
+            Thread.Sleep(50);
+            Assert.Equal(0x00, Clock(4));
+        }
+
+        [Fact]
+        public void AddOnBoardFromAnOutsideAssemblyAnswersReadsAndWrites()
+        {
+            string dll = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".dll");
+            CompilerParameters options = new CompilerParameters(new string[] { "System.dll" }, dll);
+            CompilerResults built = new CSharpCodeProvider().CompileAssemblyFromSource(options,
+                "namespace Outside { public class Board { string text = \"\"; byte last;" +
+                " public void Init(int c, byte[] mem, ushort b, int row, bool irq) { text = \"none\"; }" +
+                " public void Init(int c, byte[] mem, ushort b, int row, bool irq, string p) { text = b.ToString(\"X4\") + \":\" + p; }" +
+                " public byte Read(ushort m) { return m == 0xB01F ? last : (byte)text[m - 0xB000]; }" +
+                " public void Write(ushort m, byte v) { last = v; }" +
+                " public byte Peek(ushort m) { return last; } } }");
+            Assert.Empty(built.Errors);
+
+            Start("SWTPC6800", "<Board ID=\"4\" Type=\"AHO\" BaseAddress=\"B000\" NumberOfBytes=\"32\" AHODll=\"" + Path.GetFileName(dll) +
+                "\" AHONamespace=\"Outside\" AHOClass=\"Board\"><AdditionalParameter Name=\"Speed\" Value=\"1\" />" +
+                "<AdditionalParameter Name=\"Mode\" Value=\"x\" /></Board>");
+
+            char[] text = new char[19];
+            for (int i = 0; i < text.Length; i++)
+            {
+                text[i] = (char)Bus.LoadMemoryByte((ushort)(0xB000 + i));
+            }
+            Assert.Equal("B000:Speed=1;Mode=x", new string(text));
+            Bus.StoreMemoryByte(0xB01F, 0x5A);
+            Assert.Equal(0x5A, Bus.LoadMemoryByte(0xB01F));
+            Assert.Equal(0x5A, Bus.PeekMemoryByte(0xB010));
+        }
+
+        [Fact]
+        public void Altair680bStatusPortReads04AndPrinterBoardIsMapped()
+        {
+            Start("SWTPC6800", "<Board ID=\"5\" Type=\"Altair680bPorts\" BaseAddress=\"F000\" NumberOfBytes=\"4\" />" +
+                "<Board ID=\"6\" Type=\"CPrinter\" BaseAddress=\"801C\" NumberOfBytes=\"4\" />");
+
+            Assert.Equal(0x04, Bus.LoadMemoryByte(0xF002));
+            Assert.Equal(0xFF, Bus.LoadMemoryByte(0xF000));
+            Assert.Equal(0xFF, Bus.LoadMemoryByte(0x801C));
+        }
+    }
+}
