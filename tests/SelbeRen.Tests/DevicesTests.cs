@@ -233,7 +233,7 @@ namespace SelbeRen.Tests
         [Fact]
         public void ClockRegistersReadAsTheHostTime()
         {
-            Start("SWTPC6809", "<Board ID=\"3\" Type=\"M146818\" BaseAddress=\"E050\" NumberOfBytes=\"4\" />");
+            Start("SWTPC6809", "<Board ID=\"3\" Type=\"M146818\" BaseAddress=\"E050\" NumberOfBytes=\"4\" InterruptEnabled=\"1\" />");
 
             DateTime clock = new DateTime(2000 + Bcd(Clock(9)), Bcd(Clock(8)), Bcd(Clock(7)), Bcd(Clock(4)), Bcd(Clock(2)), Bcd(Clock(0)));
             Assert.InRange((DateTime.Now - clock).TotalSeconds, -3, 3);
@@ -242,6 +242,18 @@ namespace SelbeRen.Tests
             SetClock(14, 0x77);
             SetClock(63, 0x88);
             Assert.Equal(new byte[] { 0x77, 0x88 }, new byte[] { Clock(14), Clock(63) });
+
+            // Periodic interrupt every 500 ms: a peek at register C keeps it, a read releases it.
+            SetClock(11, 0x42);
+            SetClock(10, 0x2F);
+            Thread.Sleep(100);
+            Assert.True(Program._cpu.IrqPending);
+            Bus.StoreMemoryByte(0xE051, 12);
+            Assert.Equal(0xC0, Bus.PeekMemoryByte(0xE050) & 0xF0);
+            Assert.True(Program._cpu.IrqPending);
+            Assert.Equal(0xC0, Bus.LoadMemoryByte(0xE050) & 0xF0);
+            Assert.False(Program._cpu.IrqPending);
+            Assert.Equal(0x00, Bus.LoadMemoryByte(0xE050) & 0xF0);
         }
 
         [Fact]
