@@ -256,6 +256,51 @@ namespace SelbeRen.Tests
             Assert.Equal(0x00, Bus.LoadMemoryByte(0xE050) & 0xF0);
         }
 
+        /// <summary>A CPU whose one instruction is WAI, then nothing.</summary>
+        private class WaitingCpu : Cpu
+        {
+            public volatile bool Woken;
+
+            public override void Reset()
+            {
+            }
+
+            protected override void ExecuteInstruction()
+            {
+                if (!Woken)
+                {
+                    WaitForInterrupt(false, () => IrqPending);
+                    Woken = true;
+                }
+                Thread.Sleep(1);
+            }
+
+            public override string RegisterText()
+            {
+                return "";
+            }
+        }
+
+        [Fact]
+        public void ClockPeriodicInterruptEndsAWait()
+        {
+            Start("SWTPC6809", "<Board ID=\"3\" Type=\"M146818\" BaseAddress=\"E050\" NumberOfBytes=\"4\" InterruptEnabled=\"1\" />");
+            Program._cpu.Stop();
+            Program.CpuThread.Join();
+            WaitingCpu cpu = new WaitingCpu();
+            cpu.Memory = Program._cpu.Memory;
+            Program._cpu = cpu;
+            Program.CpuThread = new Thread(cpu.Run);
+            Program.CpuThread.Start();
+            Thread.Sleep(300);
+            Assert.True(cpu.InWait && (Program.CpuThread.ThreadState & System.Threading.ThreadState.Suspended) != 0);
+
+            SetClock(11, 0x42);
+            SetClock(10, 0x2E);
+            Thread.Sleep(300);
+            Assert.True(cpu.Woken);
+        }
+
         [Fact]
         public void ClockHoursFollowRegisterBInBcdBinaryAnd12HourForms()
         {
