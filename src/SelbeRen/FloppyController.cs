@@ -871,11 +871,10 @@ namespace SelbeRen
                                                 m_nSectorsOnTrackZeroSideOne[loop] = 18;
                                                 break;
                                             // 0x16800 = 92160 = 40 * 18 * 128, 40 tracks in total.
-                                            // NumberOfTracks is still set to 80 here.
-                                            case 0x16800:  // all sides/Trackss: 18Sectors: 80 tracks
+                                            case 0x16800:  // 40 tracks of 18 sectors, single sided
                                                 m_nSectorsPerTrack[loop] = 18;
                                                 m_nNumberOfCylinders[loop] = 40; // I guess this is for real. The last physical track actually is the 40th one - So we'll calculate 40 instead of 39;
-                                                m_nNumberOfTracks[loop] = 80;
+                                                m_nNumberOfTracks[loop] = 40;
                                                 m_nSectorsOnTrackZeroSideZero[loop] = 18;
                                                 m_nSectorsOnTrackZeroSideOne[loop] = 0;
                                                 break;
