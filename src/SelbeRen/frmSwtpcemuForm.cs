@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Xml;
 using Rebex.TerminalEmulation;
 
 namespace SelbeRen
@@ -98,6 +99,9 @@ namespace SelbeRen
                 picDriveStatus[drive] = new PictureBox { Name = "picDriveStatus" + drive, Left = 60, Top = top, Size = new Size(12, 12), SizeMode = PictureBoxSizeMode.StretchImage };
                 picDriveActivity[drive] = new PictureBox { Name = "picDriveActivity" + drive, Left = 60, Top = top + 16, Size = new Size(12, 12), SizeMode = PictureBoxSizeMode.StretchImage };
                 lblDriveName[drive] = new Label { Name = "lblDriveName" + drive, Left = 78, Top = top + 8, AutoSize = true, Text = "" };
+                int clickedDrive = drive;
+                picDrive[drive].Click += (s, e) => ChooseDriveImage("", clickedDrive);
+                lblDriveName[drive].Click += (s, e) => ChooseDriveImage("", clickedDrive);
                 tabPageGenericDrives.Controls.AddRange(new Control[] { picDrive[drive], picDriveStatus[drive], picDriveActivity[drive], lblDriveName[drive] });
             }
 
@@ -274,12 +278,127 @@ namespace SelbeRen
             OnWindowThread(() => lblDriveName[drive].Text = name);
         }
 
+        /// <summary>
+        /// Adds a tab for each board with its own FloppyDisks, unless it has one already. The tab is
+        /// named for the board's type, and its controls as FloppyController.LoadDrives finds them.
+        /// </summary>
         public void CreateDriveGroupBoxTabPages()
         {
+            XmlDocument doc = new XmlDocument();
+            doc.Load(Program.configFileName);
+            foreach (XmlElement board in doc.DocumentElement.SelectNodes(Program.ConfigSection + "/BoardConfiguration/Board[FloppyDisks]"))
+            {
+                string type = board.GetAttribute("Type");
+                if (tabControlDrives.TabPages.ContainsKey(type))
+                {
+                    continue;
+                }
+                TabPage page = new TabPage { Name = type, Text = board.HasAttribute("TabName") ? board.GetAttribute("TabName") : type };
+                for (int drive = 0; drive < 4; drive++)
+                {
+                    int top = 8 + drive * 40;
+                    int clickedDrive = drive;
+                    Button button = new Button { Name = string.Format("btnButtonSpecificDrive{0}", drive), Left = 8, Top = top, Size = new Size(52, 36) };
+                    button.Click += (s, e) => ChooseDriveImage(type.Replace("_", ""), clickedDrive);
+                    page.Controls.AddRange(new Control[] {
+                        button,
+                        new PictureBox { Name = string.Format("picStaticD{0}StatusSpecific", drive), Left = 64, Top = top, Size = new Size(12, 12), SizeMode = PictureBoxSizeMode.StretchImage },
+                        new PictureBox { Name = string.Format("picStaticD{0}ActivitySpecific", drive), Left = 64, Top = top + 16, Size = new Size(12, 12), SizeMode = PictureBoxSizeMode.StretchImage },
+                        new TextBox { Name = string.Format("txtEditDrive{0}FileSpecific", drive), Left = 82, Top = top + 6, Width = 120, ReadOnly = true } });
+                }
+                tabControlDrives.TabPages.Add(page);
+            }
         }
 
+        /// <summary>
+        /// Kept between the two DriveButtonClicked calls: the image chosen, not yet saved.
+        /// </summary>
+        internal string ChosenDriveImage;
+
+        /// <summary>
+        /// With selectImage the user chooses the image for the drive; without, the chosen image is
+        /// saved as the drive's Path in the configuration: in the FloppyDisks of the board whose
+        /// type is fdcType (underscores aside) if it has its own, else in the generic FloppyDisks.
+        /// The caller then reloads the drives.
+        /// </summary>
         public void DriveButtonClicked(string fdcType, int drive, bool selectImage)
         {
+            if (selectImage)
+            {
+                ChosenDriveImage = null;
+                using (OpenFileDialog dialog = new OpenFileDialog())
+                {
+                    dialog.Title = string.Format("Disk image for drive {0}", drive);
+                    dialog.Filter = "Disk images (*.dsk;*.ima;*.img)|*.dsk;*.ima;*.img|All files (*.*)|*.*";
+                    dialog.InitialDirectory = Program.dataDir;
+                    if (dialog.ShowDialog(this) == DialogResult.OK)
+                    {
+                        ChosenDriveImage = dialog.FileName;
+                    }
+                }
+                return;
+            }
+            if (ChosenDriveImage == null)
+            {
+                return;
+            }
+
+            XmlDocument doc = new XmlDocument();
+            doc.Load(Program.configFileName);
+            string disks = Program.ConfigSection + "/FloppyDisks";
+            foreach (XmlElement board in doc.DocumentElement.SelectNodes(Program.ConfigSection + "/BoardConfiguration/Board[FloppyDisks]"))
+            {
+                if (board.GetAttribute("Type").Replace("_", "") == fdcType.Replace("_", ""))
+                {
+                    disks = string.Format("{0}/BoardConfiguration/Board[@ID='{1}']/FloppyDisks", Program.ConfigSection, board.GetAttribute("ID"));
+                    break;
+                }
+            }
+            string disk = string.Format("{0}/Disk[@ID='{1}']", disks, drive);
+            // A drive the configuration does not list has no entry to take the path.
+            if (doc.DocumentElement.SelectSingleNode(disk) != null)
+            {
+                string path = ChosenDriveImage;
+                if (Program.dataDir.Length > 0 && path.StartsWith(Program.dataDir))
+                {
+                    path = path.Substring(Program.dataDir.Length);
+                }
+                Program.SaveConfigurationAttribute(doc, disk, "Path", path);
+                doc.Save(Program.configFileName);
+            }
+            ChosenDriveImage = null;
+        }
+
+        /// <summary>
+        /// A click on a drive: choose its image, save it, and mount it by reloading the drives.
+        /// </summary>
+        private void ChooseDriveImage(string fdcType, int drive)
+        {
+            DriveButtonClicked(fdcType, drive, true);
+            if (ChosenDriveImage == null)
+            {
+                return;
+            }
+            DriveButtonClicked(fdcType, drive, false);
+            LoadDrivesOfAllControllers();
+        }
+
+        /// <summary>
+        /// LoadDrives of every floppy controller: the boards' and the one behind the UIO.
+        /// </summary>
+        private void LoadDrivesOfAllControllers()
+        {
+            foreach (IODevice device in Program.Devices)
+            {
+                if (device is FloppyController)
+                {
+                    ((FloppyController)device).LoadDrives();
+                }
+            }
+            if (FD3712.Current != null)
+            {
+                FD3712.Current.LoadDrives();
+            }
         }
     }
 }
