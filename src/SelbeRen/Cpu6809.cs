@@ -393,7 +393,7 @@ namespace SelbeRen
                     }
                     break;
                 case 0x13:
-                    // SYNC: on until an IRQ is asserted; unmasked, it is taken before the next instruction.
+                    // SYNC: waits for an IRQ, masked or not; an unmasked one is taken before the next instruction.
                     WaitForInterrupt(true, () => IrqPending);
                     break;
                 case 0x16:
