@@ -99,6 +99,10 @@ namespace SelbeRen
                 Devices.Add(device);
             }
 
+            if (_mainForm != null)
+            {
+                _cpu.StoppedAtBreakpoint += _mainForm.CpuStoppedAtBreakpoint;
+            }
             CpuThread = new Thread(_cpu.Run);
             CpuThread.Name = "CPU";
             CpuThread.Start();

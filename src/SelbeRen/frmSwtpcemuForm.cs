@@ -22,6 +22,9 @@ namespace SelbeRen
         private PictureBox[] picDriveStatus = new PictureBox[4];
         private Label[] lblDriveName = new Label[4];
         private string[] m_strDriveTag = new string[4];
+        private ToolStripMenuItem menuItemStep;
+        private ToolStripMenuItem menuItemContinue;
+        private frmAdvanced m_frmAdvanced;
 
         public frmSwtpcemuForm()
         {
@@ -74,6 +77,8 @@ namespace SelbeRen
                     new ToolStripMenuItem("&Breakpoints...", null, (s, e) => ShowDialog(new frmDialogBreakpoints())),
                     new ToolStripMenuItem("&Exclude From Single Step...", null, (s, e) => ShowDialog(new frmDialogExcludeFromSingleStep())),
                     new ToolStripMenuItem("&Registers and Memory...", null, (s, e) => ShowRegistersAndMemory()),
+                    menuItemStep = new ToolStripMenuItem("&Step", null, (s, e) => ResumeCpu(true)) { Enabled = false },
+                    menuItemContinue = new ToolStripMenuItem("C&ontinue", null, (s, e) => ResumeCpu(false)) { Enabled = false },
                     new ToolStripMenuItem("&Debug Window...", null, (s, e) => ShowDialog(new frmDialogDebugWindow())),
                     new ToolStripMenuItem("&Peek Frequency...", null, (s, e) => ShowDialog(new frmDialogGetPeekFreq()))),
                 new ToolStripMenuItem("D&isk", null,
@@ -129,8 +134,74 @@ namespace SelbeRen
             }
         }
 
+        /// <summary>
+        /// frmAdvanced filled from the CPU; an open one is refilled (after a step, say).
+        /// </summary>
         public void ShowRegistersAndMemory()
         {
+            Cpu cpu = Program._cpu;
+            if (cpu == null)
+            {
+                return;
+            }
+            bool isNew = m_frmAdvanced == null || m_frmAdvanced.IsDisposed;
+            if (isNew)
+            {
+                m_frmAdvanced = new frmAdvanced();
+            }
+            m_frmAdvanced.ProcessorType = cpu.ProcessorType;
+            m_frmAdvanced.AARegister = cpu.A;
+            m_frmAdvanced.ABRegister = cpu.B;
+            m_frmAdvanced.CCRegister = cpu.CC;
+            m_frmAdvanced.DPRegister = cpu.DP;
+            m_frmAdvanced.IXRegister = cpu.X;
+            m_frmAdvanced.IYRegister = cpu.Y;
+            m_frmAdvanced.USRegister = cpu.U;
+            m_frmAdvanced.SPRegister = cpu.S;
+            m_frmAdvanced.PCRegister = cpu.PC;
+            m_frmAdvanced.emulatorMemory = cpu.Memory;
+            if (isNew)
+            {
+                m_frmAdvanced.Show(this);
+            }
+            else
+            {
+                m_frmAdvanced.LoadRegistersAndIXISPYMemoryControls();
+            }
+            m_frmAdvanced.LoadMemoryWindow();
+        }
+
+        /// <summary>
+        /// Raised on the CPU thread when it stops at a breakpoint or after a step: shows the
+        /// registers and memory and offers Step and Continue.
+        /// </summary>
+        public void CpuStoppedAtBreakpoint(object sender, EventArgs e)
+        {
+            OnWindowThread(() =>
+            {
+                menuItemStep.Enabled = true;
+                menuItemContinue.Enabled = true;
+                ShowRegistersAndMemory();
+            });
+        }
+
+        private void ResumeCpu(bool step)
+        {
+            Cpu cpu = Program._cpu;
+            if (cpu == null || !cpu.Stopped)
+            {
+                return;
+            }
+            menuItemStep.Enabled = false;
+            menuItemContinue.Enabled = false;
+            if (step)
+            {
+                cpu.Step();
+            }
+            else
+            {
+                cpu.Continue();
+            }
         }
 
         /// <summary>
@@ -159,14 +230,26 @@ namespace SelbeRen
 
         private void KillCpu()
         {
+            if (Program._cpu != null)
+            {
+                Program._cpu.Stop();
+            }
         }
 
         private void ResetCpu()
         {
+            if (Program._cpu != null)
+            {
+                Program._cpu.RequestReset();
+            }
         }
 
         private void FlushTraceBuffer()
         {
+            if (Program._cpu != null)
+            {
+                Program._cpu.WriteTraceBuffer(Program.dataDir + "trace.txt");
+            }
         }
 
         private void StartConsoleDump()
