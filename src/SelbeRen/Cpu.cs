@@ -84,8 +84,8 @@ namespace SelbeRen
         public abstract void Reset();
 
         /// <summary>
-        /// Takes a pending interrupt if the instruction set allows it, then executes one
-        /// instruction at PC.
+        /// Takes a pending interrupt if the instruction set allows it, as a step of its own, or
+        /// else executes one instruction at PC.
         /// </summary>
         protected abstract void ExecuteInstruction();
 
