@@ -108,6 +108,7 @@ namespace SelbeRen
         {
             switch (type)
             {
+                case "Console": return new ConsolePort();
                 case "ACIA": return new ACIA();
                 case "UIO": return new UIO();
                 case "SDCARD": return new SDCARD();

@@ -311,13 +311,9 @@ namespace SelbeRen
 			DisplayAndSaveKeyMapDialog(ConsoleKey.NumPad0);
 		}
 
-		/// <summary>
-		/// This button is given the same key as the main Delete key, so both buttons read and write
-		/// one shared entry.
-		/// </summary>
 		private void btnKeyPadPeriodDelete_Click(object sender, System.EventArgs e)
 		{
-			DisplayAndSaveKeyMapDialog(ConsoleKey.Delete);
+			DisplayAndSaveKeyMapDialog(ConsoleKey.Decimal);
 		}
 
 		/// <summary>

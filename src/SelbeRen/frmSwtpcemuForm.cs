@@ -169,41 +169,102 @@ namespace SelbeRen
         {
         }
 
+        public const string ConsoleDumpFileName = "ConsoleDump.txt";
+
         private void StartConsoleDump()
         {
+            if (_theConsole != null)
+            {
+                _theConsole.Terminal.StartDump(Program.dataDir + ConsoleDumpFileName);
+            }
         }
 
         private void StopConsoleDump()
         {
+            if (_theConsole != null)
+            {
+                _theConsole.Terminal.StopDump();
+            }
         }
 
         private void FlushConsoleDump()
         {
+            if (_theConsole != null)
+            {
+                _theConsole.Terminal.FlushDump();
+            }
         }
 
+        /// <summary>Puts text in the keyboard buffer as if it were typed.</summary>
+        private void TypeText(string text)
+        {
+            if (_theConsole != null)
+            {
+                _theConsole.keyStrokes.AddRange(text);
+            }
+        }
+
+        /// <summary>OS-9's setime form: yy/mm/dd hh:mm:ss.</summary>
         private void TypeOS9DateTime()
         {
+            TypeText(DateTime.Now.ToString("yy'/'MM'/'dd HH':'mm':'ss"));
         }
 
+        /// <summary>Lines are sent with CR alone, as the Return key sends them.</summary>
         private void TypeClipboard()
         {
+            if (Clipboard.ContainsText())
+            {
+                TypeText(Clipboard.GetText().Replace("\r\n", "\r").Replace('\n', '\r'));
+            }
         }
 
+        /// <summary>FLEX's DATE form: mm,dd,yy.</summary>
         private void TypeFlexDate()
         {
+            TypeText(DateTime.Now.ToString("MM','dd','yy"));
         }
 
+        /// <summary>UniFLEX's date form: mm-dd-yy hh:mm.</summary>
         private void TypeUniFlexDate()
         {
+            TypeText(DateTime.Now.ToString("MM'-'dd'-'yy HH':'mm"));
         }
 
         private void ReloadDriveMaps()
         {
         }
 
+        /// <summary>
+        /// Starts the machine with the console on the terminal control, then pumps keys to the
+        /// console until the CPU stops.
+        /// </summary>
         private void frmSwtpcemuForm_Shown(object sender, EventArgs e)
         {
+            _theConsole = new console(terminalControl);
+            terminalControl.KeyDown += terminalControl_KeyDown;
+            terminalControl.KeyPress += terminalControl_KeyPress;
+            terminalControl.Focus();
             Program.StartMachine();
+            _theConsole.Cpu = Program._cpu;
+            _theConsole.run();
+        }
+
+        /// <summary>Keys of the keyboard map go to the console as keys, with their modifiers.</summary>
+        private void terminalControl_KeyDown(object sender, KeyEventArgs e)
+        {
+            ConsoleKey key = (ConsoleKey)e.KeyCode;
+            if (_theConsole._keyboard.keyboardMap.ContainsKey(key))
+            {
+                _theConsole.keyDown.Add(new ConsoleKeyInfo('\0', key, e.Shift, e.Alt, e.Control));
+                e.SuppressKeyPress = true;
+            }
+        }
+
+        private void terminalControl_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            _theConsole.keyStrokes.Add(e.KeyChar);
+            e.Handled = true;
         }
 
         private void frmSwtpcemuForm_FormClosing(object sender, FormClosingEventArgs e)
