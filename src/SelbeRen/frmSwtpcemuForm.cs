@@ -247,7 +247,31 @@ namespace SelbeRen
             terminalControl.Focus();
             Program.StartMachine();
             _theConsole.Cpu = Program._cpu;
+            FormClosing += CloseAfterConsoleRun;
+            m_bConsoleRunning = true;
             _theConsole.run();
+            m_bConsoleRunning = false;
+            if (m_bCloseRequested)
+            {
+                BeginInvoke((MethodInvoker)Close);
+            }
+        }
+
+        private bool m_bConsoleRunning = false;
+        private bool m_bCloseRequested = false;
+
+        /// <summary>
+        /// A window closed inside run()'s own event loop would lose the quit message that ends
+        /// Application.Run, so the close waits until run() has returned (the CPU is stopped).
+        /// </summary>
+        private void CloseAfterConsoleRun(object sender, FormClosingEventArgs e)
+        {
+            if (m_bConsoleRunning)
+            {
+                e.Cancel = true;
+                m_bCloseRequested = true;
+                Program._cpu.Stop();
+            }
         }
 
         /// <summary>Keys of the keyboard map go to the console as keys, with their modifiers.</summary>
