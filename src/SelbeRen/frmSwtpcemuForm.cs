@@ -277,6 +277,14 @@ namespace SelbeRen
         /// <summary>Keys of the keyboard map go to the console as keys, with their modifiers.</summary>
         private void terminalControl_KeyDown(object sender, KeyEventArgs e)
         {
+            // Under Mono, Application.DoEvents (run()'s loop) hands keys to the control without
+            // calling the window's ProcessCmdKey, so the special keys are passed on from here.
+            Message msg = new Message();
+            if (ProcessCmdKey(ref msg, e.KeyData))
+            {
+                e.SuppressKeyPress = true;
+                return;
+            }
             ConsoleKey key = (ConsoleKey)e.KeyCode;
             if (_theConsole._keyboard.keyboardMap.ContainsKey(key))
             {
