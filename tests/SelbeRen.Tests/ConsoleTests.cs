@@ -11,22 +11,33 @@ namespace SelbeRen.Tests
 {
     public class ConsoleTests
     {
+        // The CPU stops at the breakpoint before its first instruction, so only the test uses the ports.
         private const string Config =
-            "<Configuration><SWTPC6800>" +
+            "<Configuration><Global><DebugInfo><BreakPoints enabled=\"1\" values=\"0000\" /></DebugInfo></Global><SWTPC6800>" +
             "<BoardConfiguration><Board ID=\"0\" Type=\"Console\" BaseAddress=\"8004\" NumberOfBytes=\"2\" InterruptEnabled=\"1\" /></BoardConfiguration>" +
             "<KeyBoardMap><UpArrow Normal=\"up\" Shifted=\"S\" Control=\"C\" Both=\"B\" Alt=\"A\" />" +
             "<Decimal Normal=\"^[x^^y^a\" /></KeyBoardMap>" +
             "</SWTPC6800></Configuration>";
 
         /// <summary>The console of the main window and the machine of the configuration.</summary>
-        private static TerminalControl StartMachine()
+        private static TerminalControl StartMachine(string config = Config, string machine = "SWTPC6800")
         {
-            ConfigurationTests.UseConfiguration(Config);
+            ConfigurationTests.UseConfiguration(config);
+            Program.ConfigSection = machine;
             TerminalControl screen = new TerminalControl();
             frmSwtpcemuForm._theConsole = new console(screen);
             Program.StartMachine();
             frmSwtpcemuForm._theConsole.Cpu = Program._cpu;
             return screen;
+        }
+
+        private static void WaitFor(Func<bool> condition)
+        {
+            for (int wait = 0; !condition(); wait++)
+            {
+                Assert.True(wait < 5000, "timed out");
+                Thread.Sleep(1);
+            }
         }
 
         private static string Received(Keyboard keyboard)
@@ -48,8 +59,55 @@ namespace SelbeRen.Tests
             }
         }
 
+        /// <summary>
+        /// Prints "HELLO" from $0130, then echoes what it reads, at the console port at $8004 (6800)
+        /// or its mirror at $E004 (6809). The CPU runs through the zero memory to the breakpoint at
+        /// $0080, where the program is put in and the CPU reset.
+        /// </summary>
+        [Theory]
+        [InlineData("SWTPC6800", "8004", 2, "CE0130A600270DF68004C50227F9B780050820EFB680048401" + "27F9B68005B7800520F1")]
+        [InlineData("SWTPC6809", "E000", 8, "8E0130A680270CF6E004C50227F9B7E00520F0B6E0048401" + "27F9B6E005B7E00520F1")]
+        public void ProgramShowsHelloAndEchoesTypedAndMappedKeys(string machine, string consoleAddress, int numberOfBytes, string program)
+        {
+            TerminalControl screen = StartMachine(Config.Replace("0000", "0080").Replace("SWTPC6800", machine).Replace("\"8004\" NumberOfBytes=\"2\"", "\"" + consoleAddress + "\" NumberOfBytes=\"" + numberOfBytes + "\""), machine);
+            console theConsole = frmSwtpcemuForm._theConsole;
+            Cpu cpu = Program._cpu;
+            try
+            {
+                WaitFor(() => cpu.Stopped && cpu.CurrentIP == 0x0080);
+
+                for (int i = 0; i < program.Length / 2; i++)
+                {
+                    cpu.Memory.MemorySpace[0x0100 + i] = Convert.ToByte(program.Substring(i * 2, 2), 16);
+                }
+                System.Text.Encoding.ASCII.GetBytes("HELLO\0").CopyTo(cpu.Memory.MemorySpace, 0x0130);
+                cpu.Memory.MemorySpace[0xFFFE] = 0x01;
+                cpu.RequestReset();
+                cpu.Continue();
+                WaitFor(() => screen.GetLine(0).StartsWith("HELLO "));
+
+                theConsole.keyStrokes.Add('a');
+                theConsole.keyDown.Add(new ConsoleKeyInfo('\0', ConsoleKey.UpArrow, false, false, false));
+                new Thread(() =>
+                {
+                    for (int wait = 0; wait < 500 && !screen.GetLine(0).StartsWith("HELLOaup"); wait++)
+                    {
+                        Thread.Sleep(10);
+                    }
+                    cpu.Stop();
+                }).Start();
+                theConsole.run();
+                Program.CpuThread.Join();
+                Assert.StartsWith("HELLOaup ", screen.GetLine(0));
+            }
+            finally
+            {
+                cpu.Stop();
+            }
+        }
+
         [Fact]
-        public void ProgramOutputShowsOnTheTerminal()
+        public void TerminalFollowsTheTS950Codes()
         {
             TerminalControl screen = StartMachine();
             try
@@ -64,7 +122,7 @@ namespace SelbeRen.Tests
 
                 foreach (char c in "\x1b*Z")
                 {
-                    Program._cpu.Memory.StoreMemoryByte(0x8004 + 1, (byte)c);
+                    Program._cpu.Memory.StoreMemoryByte(0x8005, (byte)c);
                 }
                 Assert.StartsWith("Z ", screen.GetLine(0));
                 Assert.Equal(new string(' ', 80), screen.GetLine(2));
@@ -73,31 +131,6 @@ namespace SelbeRen.Tests
             {
                 Program._cpu.Stop();
             }
-        }
-
-        [Fact]
-        public void TypedAndMappedKeysReachTheProgram()
-        {
-            StartMachine();
-            console theConsole = frmSwtpcemuForm._theConsole;
-            theConsole.keyStrokes.Add('a');
-            theConsole.keyDown.Add(new ConsoleKeyInfo('\0', ConsoleKey.UpArrow, false, false, false));
-            new Thread(() =>
-            {
-                while (theConsole.keyStrokes.Count + theConsole.keyDown.Count > 0)
-                {
-                    Thread.Sleep(10);
-                }
-                Program._cpu.Stop();
-            }).Start();
-            theConsole.run();
-
-            string text = "";
-            while ((Program._cpu.Memory.LoadMemoryByte(0x8004) & 0x01) != 0)
-            {
-                text += (char)Program._cpu.Memory.LoadMemoryByte(0x8005);
-            }
-            Assert.Equal("aup", text);
         }
 
         [Fact]
