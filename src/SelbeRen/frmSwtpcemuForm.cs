@@ -173,35 +173,23 @@ namespace SelbeRen
 
         private void StartConsoleDump()
         {
-            if (_theConsole != null)
-            {
-                _theConsole.Terminal.StartDump(Program.dataDir + ConsoleDumpFileName);
-            }
+            _theConsole.Terminal.StartDump(Program.dataDir + ConsoleDumpFileName);
         }
 
         private void StopConsoleDump()
         {
-            if (_theConsole != null)
-            {
-                _theConsole.Terminal.StopDump();
-            }
+            _theConsole.Terminal.StopDump();
         }
 
         private void FlushConsoleDump()
         {
-            if (_theConsole != null)
-            {
-                _theConsole.Terminal.FlushDump();
-            }
+            _theConsole.Terminal.FlushDump();
         }
 
         /// <summary>Puts text in the keyboard buffer as if it were typed.</summary>
         private void TypeText(string text)
         {
-            if (_theConsole != null)
-            {
-                _theConsole.keyStrokes.AddRange(text);
-            }
+            _theConsole.keyStrokes.AddRange(text);
         }
 
         /// <summary>OS-9's setime form: yy/mm/dd hh:mm:ss.</summary>
@@ -262,7 +250,7 @@ namespace SelbeRen
 
         /// <summary>
         /// A window closed inside run()'s own event loop would lose the quit message that ends
-        /// Application.Run, so the close waits until run() has returned (the CPU is stopped).
+        /// Application.Run, so the close waits until run() has returned (FormClosing stops the CPU).
         /// </summary>
         private void CloseAfterConsoleRun(object sender, FormClosingEventArgs e)
         {
@@ -270,7 +258,6 @@ namespace SelbeRen
             {
                 e.Cancel = true;
                 m_bCloseRequested = true;
-                Program._cpu.Stop();
             }
         }
 
