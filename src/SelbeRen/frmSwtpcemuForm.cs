@@ -256,41 +256,121 @@ namespace SelbeRen
             }
         }
 
+        public const string ConsoleDumpFileName = "ConsoleDump.txt";
+
         private void StartConsoleDump()
         {
+            _theConsole.Terminal.StartDump(Program.dataDir + ConsoleDumpFileName);
         }
 
         private void StopConsoleDump()
         {
+            _theConsole.Terminal.StopDump();
         }
 
         private void FlushConsoleDump()
         {
+            _theConsole.Terminal.FlushDump();
         }
 
+        /// <summary>Puts text in the keyboard buffer as if it were typed.</summary>
+        private void TypeText(string text)
+        {
+            _theConsole.keyStrokes.AddRange(text);
+        }
+
+        /// <summary>OS-9's setime form: yy/mm/dd hh:mm:ss.</summary>
         private void TypeOS9DateTime()
         {
+            TypeText(DateTime.Now.ToString("yy'/'MM'/'dd HH':'mm':'ss"));
         }
 
+        /// <summary>Lines are sent with CR alone, as the Return key sends them.</summary>
         private void TypeClipboard()
         {
+            if (Clipboard.ContainsText())
+            {
+                TypeText(Clipboard.GetText().Replace("\r\n", "\r").Replace('\n', '\r'));
+            }
         }
 
+        /// <summary>FLEX's DATE form: mm,dd,yy.</summary>
         private void TypeFlexDate()
         {
+            TypeText(DateTime.Now.ToString("MM','dd','yy"));
         }
 
+        /// <summary>UniFLEX's date form: mm-dd-yy hh:mm.</summary>
         private void TypeUniFlexDate()
         {
+            TypeText(DateTime.Now.ToString("MM'-'dd'-'yy HH':'mm"));
         }
 
         private void ReloadDriveMaps()
         {
         }
 
+        /// <summary>
+        /// Starts the machine with the console on the terminal control, then pumps keys to the
+        /// console until the CPU stops.
+        /// </summary>
         private void frmSwtpcemuForm_Shown(object sender, EventArgs e)
         {
+            _theConsole = new console(terminalControl);
+            terminalControl.KeyDown += terminalControl_KeyDown;
+            terminalControl.KeyPress += terminalControl_KeyPress;
+            terminalControl.Focus();
             Program.StartMachine();
+            _theConsole.Cpu = Program._cpu;
+            FormClosing += CloseAfterConsoleRun;
+            m_bConsoleRunning = true;
+            _theConsole.run();
+            m_bConsoleRunning = false;
+            if (m_bCloseRequested)
+            {
+                BeginInvoke((MethodInvoker)Close);
+            }
+        }
+
+        private bool m_bConsoleRunning = false;
+        private bool m_bCloseRequested = false;
+
+        /// <summary>
+        /// A window closed inside run()'s own event loop would lose the quit message that ends
+        /// Application.Run, so the close waits until run() has returned (FormClosing stops the CPU).
+        /// </summary>
+        private void CloseAfterConsoleRun(object sender, FormClosingEventArgs e)
+        {
+            if (m_bConsoleRunning)
+            {
+                e.Cancel = true;
+                m_bCloseRequested = true;
+            }
+        }
+
+        /// <summary>Keys of the keyboard map go to the console as keys, with their modifiers.</summary>
+        private void terminalControl_KeyDown(object sender, KeyEventArgs e)
+        {
+            // Under Mono, Application.DoEvents (run()'s loop) hands keys to the control without
+            // calling the window's ProcessCmdKey, so the special keys are passed on from here.
+            Message msg = new Message();
+            if (ProcessCmdKey(ref msg, e.KeyData))
+            {
+                e.SuppressKeyPress = true;
+                return;
+            }
+            ConsoleKey key = (ConsoleKey)e.KeyCode;
+            if (_theConsole._keyboard.keyboardMap.ContainsKey(key))
+            {
+                _theConsole.keyDown.Add(new ConsoleKeyInfo('\0', key, e.Shift, e.Alt, e.Control));
+                e.SuppressKeyPress = true;
+            }
+        }
+
+        private void terminalControl_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            _theConsole.keyStrokes.Add(e.KeyChar);
+            e.Handled = true;
         }
 
         private void frmSwtpcemuForm_FormClosing(object sender, FormClosingEventArgs e)
