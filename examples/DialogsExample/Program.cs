@@ -13,7 +13,7 @@ namespace DialogsExample
     /// </summary>
     static class Program
     {
-        private static Form _form = new Form { Text = "Dialogs example", Width = 520, Height = 200 };
+        private static Form _form = new Form { Text = "Dialogs example", Width = 520, Height = 200, StartPosition = FormStartPosition.CenterScreen };
         private static Label _result = new Label { Dock = DockStyle.Bottom, Height = 60 };
         private static string _name = "BaudRate";
         private static string _value = "9600";
