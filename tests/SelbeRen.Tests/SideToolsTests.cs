@@ -28,7 +28,7 @@ namespace SelbeRen.Tests
                 Field<CheckBox>(options, "chkCheckExpandTabs").Checked = true;
                 Field<CheckBox>(options, "chkCheckConvertLfOnlyToCrlf").Checked = true;
                 Field<CheckBox>(options, "checkBoxUseExportDirectoryOverride").Checked = true;
-                Field<TextBox>(options, "textBoxExportDirectoryOverride").Text = "/tmp/export";
+                Field<TextBox>(options, "textBoxExportDirectoryOverride").Text = "exports";
                 Field<ComboBox>(options, "comboBoxDefaultISA").Text = "16";
                 Field<Button>(options, "buttonOK").PerformClick();
             }
@@ -48,7 +48,7 @@ namespace SelbeRen.Tests
                 Assert.False(Field<CheckBox>(options, "chkCheckAddLf").Checked);
                 Assert.True(Field<CheckBox>(options, "checkBoxUseExportDirectoryOverride").Checked);
                 Assert.True(Field<TextBox>(options, "textBoxExportDirectoryOverride").Enabled);
-                Assert.Equal("/tmp/export", Field<TextBox>(options, "textBoxExportDirectoryOverride").Text);
+                Assert.Equal("exports", Field<TextBox>(options, "textBoxExportDirectoryOverride").Text);
                 Assert.False(Field<TextBox>(options, "textBoxImportDirectoryOverride").Enabled);
                 Assert.Equal("16", Field<ComboBox>(options, "comboBoxDefaultISA").Text);
             }
