@@ -4,6 +4,7 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
+using Microsoft.Win32;
 
 namespace SelbeRen
 {
@@ -37,7 +38,7 @@ namespace SelbeRen
         public static string activityLogFileDMAF2 = "";
         public static string activityLogFileDMAF3 = "";
         public static string activityLogFileFD2 = "";
-        public static int consoleOutputBufferSize = 2000;
+        public static int consoleOutputBufferSize = 4096;
         public static int fontSize = 10;
 
         [STAThread]
@@ -49,6 +50,7 @@ namespace SelbeRen
             }
             configFileName = Path.GetFullPath(configFileName);
             ConfigSection = GetConfigurationAttribute("Global/Machine", "Name", "SWTPC6800");
+            GetRegistrySettings();
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
@@ -158,17 +160,72 @@ namespace SelbeRen
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// A name that is not fully pathed is taken as relative to dataDir; a full path is kept.
+        /// </summary>
         public static string NormalizeFileNameToDefaultPath(string fileName)
         {
-            return fileName;
+            if (Path.IsPathRooted(fileName))
+            {
+                return fileName;
+            }
+            return dataDir + fileName;
         }
 
+        /// <summary>
+        /// As frmPreferences explains it: TorteNix/SWTPCmemulator in the user's application data if
+        /// it exists, else in the user's home if it exists, else in the common application data,
+        /// which is created (that one may need administrator rights).
+        /// </summary>
         public static void SetDefaultDataDir()
         {
+            string subDir = Path.Combine("TorteNix", "SWTPCmemulator");
+            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), subDir);
+            if (!Directory.Exists(dir))
+            {
+                dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), subDir);
+            }
+            if (!Directory.Exists(dir))
+            {
+                dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), subDir);
+                try
+                {
+                    Directory.CreateDirectory(dir);
+                }
+                catch (UnauthorizedAccessException)
+                {
+                    // Without the rights the folder is still the default; files in it are just not found.
+                }
+            }
+            dataDir = dir.Replace("\\", "/") + "/";
         }
 
+        private const string PreferencesKey = @"HKEY_CURRENT_USER\Software\TorteNix\SelbeRen\Preferences";
+
+        private static object PreferenceValue(string name, object defaultValue)
+        {
+            // Registry.GetValue gives null, not the default, while the key does not exist yet.
+            return Registry.GetValue(PreferencesKey, name, defaultValue) ?? defaultValue;
+        }
+
+        /// <summary>
+        /// Reads the values frmPreferences saves, with the form's defaults for those not saved.
+        /// </summary>
         public static void GetRegistrySettings()
         {
+            enableDMAF2ActivityLogChecked = Convert.ToInt32(PreferenceValue("Enable DMAF-2 Activity Log", 0)) != 0;
+            enableDMAF3ActivityLogChecked = Convert.ToInt32(PreferenceValue("Enable DMAF-3 Activity Log", 0)) != 0;
+            enableFD2ActivityLogChecked = Convert.ToInt32(PreferenceValue("Enable FD-2 Activity Log", 0)) != 0;
+            activityLogFileDMAF2 = (string)PreferenceValue("DMAF-2 Activity Log FIle", "");
+            activityLogFileDMAF3 = (string)PreferenceValue("DMAF-3 Activity Log FIle", "");
+            activityLogFileFD2 = (string)PreferenceValue("FD-2 Activity Log FIle", "");
+            consoleOutputBufferSize = Convert.ToInt32(PreferenceValue("Console Buffer Output Size", 4096));
+            fontSize = Convert.ToInt32(PreferenceValue("Font Size", 10));
+            dataDir = (string)PreferenceValue("Default Path", "");
+            if (dataDir.Length == 0)
+            {
+                SetDefaultDataDir();
+            }
         }
 
         /// <summary>
