@@ -199,6 +199,14 @@ namespace SelbeRen
 
         private void ReloadDriveMaps()
         {
+            foreach (IODevice device in Program.Devices)
+            {
+                FloppyController controller = device as FloppyController;
+                if (controller != null)
+                {
+                    controller.LoadDrives();
+                }
+            }
         }
 
         private void frmSwtpcemuForm_Shown(object sender, EventArgs e)
