@@ -1,0 +1,121 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using SelbeRen;
+using Xunit;
+
+namespace SelbeRen.Tests
+{
+    public class ScreensTests
+    {
+        // Not clicked here: Exit closes the main window; Registers and Memory, Keyboard Map,
+        // Breakpoints and Exclude From Single Step are the CPU's and the console's screens, whose
+        // resources and start come with their own work and tests.
+        private static readonly string[] NotClicked = { "E&xit", "&Registers and Memory...", "&Keyboard Map...", "&Breakpoints...", "&Exclude From Single Step..." };
+
+        private static IEnumerable<ToolStripMenuItem> Leaves(ToolStripItemCollection items)
+        {
+            foreach (ToolStripMenuItem item in items.OfType<ToolStripMenuItem>())
+            {
+                foreach (ToolStripMenuItem leaf in item.DropDownItems.Count > 0 ? Leaves(item.DropDownItems) : new[] { item })
+                {
+                    yield return leaf;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Clicks every menu item of the main window; a timer closes the dialog each one opens.
+        /// </summary>
+        [Fact]
+        public void EveryMenuItemOpensItsScreenAndClosesIt()
+        {
+            ConfigurationTests.UseConfiguration("<Configuration/>");
+            using (new SavedPreferences())
+            using (frmSwtpcemuForm main = new frmSwtpcemuForm())
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                Program._mainForm = main;
+                List<string> opened = new List<string>();
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList())
+                    {
+                        opened.Add(form.GetType().Name);
+                        form.Close();
+                    }
+                };
+                timer.Start();
+                List<ToolStripMenuItem> items = Leaves(main.MainMenuStrip.Items).Where(i => !NotClicked.Contains(i.Text)).ToList();
+                foreach (ToolStripMenuItem item in items)
+                {
+                    item.PerformClick();
+                }
+
+                Assert.Equal(new[] { "frmDialogLoadS1File", "frmDialogSelectCaptureFile", "frmDialogConfigConsole",
+                    "frmDialogConfigProcessor", "frmDialogConfigMps", "frmDialogConfig8274", "frmDialogConfigMpt",
+                    "frmDialogConfigFdc", "frmDialogConfigDma", "frmDialogConfigDmf3", "frmDialogConfigPiaide",
+                    "frmDialogConfigTtlide", "frmDialogConfigureMpid", "frmDialogConfigPcstream", "frmDialogConfigPrt",
+                    "frmDialogOptions", "frmPreferences", "frmDialogDebugWindow", "frmDialogGetPeekFreq",
+                    "frmDialogSirEdit", "frmDialogScanDisk", "frmDialogHardDriveParameters", "frmSpecialKeysHelp" }, opened);
+            }
+        }
+
+        [Fact]
+        public void HelpShowsTheTraceStateAndCopiesItsText()
+        {
+            foreach (bool trace in new[] { true, false })
+            {
+                Program.TraceEnabled = trace;
+                using (frmSpecialKeysHelp help = new frmSpecialKeysHelp())
+                {
+                    help.Show();
+                    string text = help.Controls["textBoxMessage"].Text;
+                    Assert.Contains("Toggle Trace ON/OFF (currently " + (trace ? "ON" : "OFF") + ")", text);
+                    ((Button)help.Controls["buttonCopyToClipboard"]).PerformClick();
+                    Assert.Equal(text, Clipboard.GetText());
+                }
+            }
+        }
+
+        [Fact]
+        public void HardDriveModelFillsTheGeometryAndANonNumberIsRefused()
+        {
+            using (frmDialogHardDriveParameters dialog = new frmDialogHardDriveParameters(true))
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                dialog.Show();
+                ((ComboBox)dialog.Controls["cboComboDefinedDrives"]).SelectedItem = "CMI 5640 (40Mb)";
+                Assert.Equal("640", dialog.Controls["txtEditCyl"].Text);
+                Assert.Equal("6", dialog.Controls["txtEditHds"].Text);
+                Assert.Equal("17", dialog.Controls["txtEditSpt"].Text);
+                Assert.Equal("512", dialog.Controls["txtEditBytesPerSector"].Text);
+
+                // The refusal is told in a message box, which the timer closes.
+                List<string> messages = new List<string>();
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != dialog).ToList())
+                    {
+                        messages.Add(form.Text);
+                        form.Close();
+                    }
+                };
+                timer.Start();
+                dialog.Controls["txtEditPath"].Text = "winchester.img";
+                dialog.Controls["txtEditHds"].Text = "six";
+                ((Button)dialog.Controls["btnButtonAddDefinedDrive"]).PerformClick();
+                Assert.Single(messages);
+                Assert.Null(dialog.ImagePath);
+                dialog.Close();
+                Assert.True(dialog.Visible);
+
+                dialog.Controls["txtEditHds"].Text = "4";
+                ((Button)dialog.Controls["btnButtonAddDefinedDrive"]).PerformClick();
+                Assert.Equal("winchester.img", dialog.ImagePath);
+                Assert.Equal(4, dialog.Heads);
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+            }
+        }
+    }
+}
