@@ -9,8 +9,8 @@ using Xunit;
 namespace SelbeRen.Tests
 {
     /// <summary>
-    /// Keeps the user's preferences as they were: the key is saved on creation and put back on
-    /// Dispose. Default Path is set so that no default data folder is made.
+    /// Keeps the user's preferences as they were: the key is saved and emptied on creation and put
+    /// back on Dispose. Default Path is set so that no default data folder is made.
     /// </summary>
     public sealed class SavedPreferences : IDisposable
     {
@@ -33,6 +33,7 @@ namespace SelbeRen.Tests
                     values[name] = Tuple.Create(key.GetValue(name), key.GetValueKind(name));
                 }
             }
+            Registry.CurrentUser.DeleteSubKeyTree(Key, false);
             Registry.SetValue(@"HKEY_CURRENT_USER\" + Key, "Default Path", System.IO.Path.GetTempPath());
         }
 

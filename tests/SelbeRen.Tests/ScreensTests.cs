@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using SelbeRen;
 using Xunit;
@@ -76,6 +78,45 @@ namespace SelbeRen.Tests
                     Assert.Equal(text, Clipboard.GetText());
                 }
             }
+        }
+
+        /// <summary>
+        /// CTRL-F6 mounts again the images the configuration names now; F12 toggles debug output.
+        /// </summary>
+        [Fact]
+        public void SpecialKeysReloadTheDriveMapsAndToggleDebugOutput()
+        {
+            string image = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            byte[] flex = new byte[35 * 10 * 256];
+            flex[0x226] = 34;
+            flex[0x227] = 10;
+            File.WriteAllBytes(image + "a.dsk", flex);
+            File.WriteAllBytes(image + "b.dsk", flex);
+            string config = "<Configuration><SWTPC6800><FloppyDisks><Disk ID=\"0\" Path=\"{0}\" Format=\"FLEX\" /></FloppyDisks></SWTPC6800></Configuration>";
+            string file = ConfigurationTests.UseConfiguration(string.Format(config, image + "a.dsk"));
+            using (frmSwtpcemuForm main = new frmSwtpcemuForm())
+            {
+                Program._mainForm = main;
+                Program.Devices.Clear();
+                IODevice fd2 = Program.CreateDevice("FD_2", 1);
+                fd2.Init(0, new byte[0x10000], 0x8014, 1, false);
+                Program.Devices.Add(fd2);
+                Assert.Equal(Path.GetFileName(image) + "a", main.Drive0Name);
+
+                File.WriteAllText(file, string.Format(config, image + "b.dsk"));
+                MethodInfo processCmdKey = typeof(frmSwtpcemuForm).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic);
+                Message msg = new Message();
+                processCmdKey.Invoke(main, new object[] { msg, Keys.Control | Keys.F6 });
+                Assert.Equal(Path.GetFileName(image) + "b", main.Drive0Name);
+
+                bool debugOutput = IODevice.DebugOutputEnabled;
+                processCmdKey.Invoke(main, new object[] { msg, Keys.F12 });
+                Assert.Equal(!debugOutput, IODevice.DebugOutputEnabled);
+                IODevice.DebugOutputEnabled = debugOutput;
+                Program.Devices.Clear();
+            }
+            File.Delete(image + "a.dsk");
+            File.Delete(image + "b.dsk");
         }
 
         [Fact]
