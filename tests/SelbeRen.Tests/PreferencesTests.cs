@@ -9,14 +9,15 @@ using Xunit;
 namespace SelbeRen.Tests
 {
     /// <summary>
-    /// Keeps the user's preferences as they were: the key is saved and emptied on creation and put
-    /// back on Dispose. Default Path is set so that no default data folder is made.
+    /// Keeps the user's preferences and Program.dataDir as they were: the key is saved and emptied
+    /// on creation and put back on Dispose. Default Path is set so that no default data folder is made.
     /// </summary>
     public sealed class SavedPreferences : IDisposable
     {
         private const string Key = @"Software\TorteNix\SelbeRen\Preferences";
         private readonly bool existed;
         private readonly bool vendorExisted;
+        private readonly string dataDir = Program.dataDir;
         private readonly Dictionary<string, Tuple<object, RegistryValueKind>> values = new Dictionary<string, Tuple<object, RegistryValueKind>>();
 
         public SavedPreferences()
@@ -39,6 +40,7 @@ namespace SelbeRen.Tests
 
         public void Dispose()
         {
+            Program.dataDir = dataDir;
             Registry.CurrentUser.DeleteSubKeyTree(vendorExisted ? Key : @"Software\TorteNix", false);
             if (existed)
             {
@@ -88,9 +90,11 @@ namespace SelbeRen.Tests
         [Fact]
         public void RelativeNamesGoUnderTheDataFolderAndFullPathsStay()
         {
+            string dataDir = Program.dataDir;
             Program.dataDir = "/srv/emu/";
             Assert.Equal("/srv/emu/disks/flex.dsk", Program.NormalizeFileNameToDefaultPath("disks/flex.dsk"));
             Assert.Equal("/tmp/flex.dsk", Program.NormalizeFileNameToDefaultPath("/tmp/flex.dsk"));
+            Program.dataDir = dataDir;
         }
     }
 }

@@ -38,10 +38,11 @@ namespace SelbeRen.Tests
             using (Timer timer = new Timer { Interval = 200 })
             {
                 Program._mainForm = main;
+                List<Form> openBefore = Application.OpenForms.Cast<Form>().ToList();
                 List<string> opened = new List<string>();
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList())
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Except(openBefore).Where(f => f != main).ToList())
                     {
                         opened.Add(form.GetType().Name);
                         form.Close();
@@ -133,10 +134,11 @@ namespace SelbeRen.Tests
                 Assert.Equal("512", dialog.Controls["txtEditBytesPerSector"].Text);
 
                 // The refusal is told in a message box, which the timer closes.
+                List<Form> openBefore = Application.OpenForms.Cast<Form>().ToList();
                 List<string> messages = new List<string>();
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != dialog).ToList())
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Except(openBefore).ToList())
                     {
                         messages.Add(form.Text);
                         form.Close();
