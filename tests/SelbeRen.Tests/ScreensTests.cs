@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -8,8 +9,14 @@ using Xunit;
 
 namespace SelbeRen.Tests
 {
-    public class ScreensTests
+    public class ScreensTests : IDisposable
     {
+        public void Dispose()
+        {
+            // A later CPU test must not reach the disposed main window of these tests.
+            Program._mainForm = null;
+        }
+
         // Not clicked here: Exit closes the main window; Registers and Memory, Keyboard Map,
         // Breakpoints and Exclude From Single Step are the CPU's and the console's screens, whose
         // resources and start come with their own work and tests.
