@@ -308,6 +308,14 @@ namespace SelbeRen
 
         private void ReloadDriveMaps()
         {
+            foreach (IODevice device in Program.Devices)
+            {
+                FloppyController controller = device as FloppyController;
+                if (controller != null)
+                {
+                    controller.LoadDrives();
+                }
+            }
         }
 
         /// <summary>
