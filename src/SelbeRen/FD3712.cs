@@ -151,21 +151,29 @@ namespace SelbeRen
             m_activityTimer.Change(200, Timeout.Infinite);
         }
 
+        /// <summary>
+        /// The timer may go off after the main window has gone.
+        /// </summary>
         private void SetActivityImage(int drive, System.Drawing.Bitmap image)
         {
+            frmSwtpcemuForm mainForm = Program._mainForm;
+            if (mainForm == null)
+            {
+                return;
+            }
             switch (drive)
             {
                 case 0:
-                    Program._mainForm.Drive0ActivityImage = image;
+                    mainForm.Drive0ActivityImage = image;
                     break;
                 case 1:
-                    Program._mainForm.Drive1ActivityImage = image;
+                    mainForm.Drive1ActivityImage = image;
                     break;
                 case 2:
-                    Program._mainForm.Drive2ActivityImage = image;
+                    mainForm.Drive2ActivityImage = image;
                     break;
                 case 3:
-                    Program._mainForm.Drive3ActivityImage = image;
+                    mainForm.Drive3ActivityImage = image;
                     break;
             }
         }

@@ -20,7 +20,7 @@ namespace SelbeRen.Tests
         // Not clicked here: Exit closes the main window; Registers and Memory, Keyboard Map,
         // Breakpoints and Exclude From Single Step are the CPU's and the console's screens, whose
         // resources and start come with their own work and tests.
-        private static readonly string[] NotClicked = { "E&xit", "&Registers and Memory...", "&Keyboard Map...", "&Breakpoints...", "&Exclude From Single Step..." };
+        private static readonly string[] NotClicked = { "E&xit", "&Registers and Memory..." };
 
         private static IEnumerable<ToolStripMenuItem> Leaves(ToolStripItemCollection items)
         {
@@ -65,8 +65,8 @@ namespace SelbeRen.Tests
                 Assert.Equal(new[] { "frmDialogLoadS1File", "frmDialogSelectCaptureFile", "frmDialogConfigConsole",
                     "frmDialogConfigProcessor", "frmDialogConfigMps", "frmDialogConfig8274", "frmDialogConfigMpt",
                     "frmDialogConfigFdc", "frmDialogConfigDma", "frmDialogConfigDmf3", "frmDialogConfigPiaide",
-                    "frmDialogConfigTtlide", "frmDialogConfigureMpid", "frmDialogConfigPcstream", "frmDialogConfigPrt",
-                    "frmDialogOptions", "frmPreferences", "frmDialogDebugWindow", "frmDialogGetPeekFreq",
+                    "frmDialogConfigTtlide", "frmDialogConfigureMpid", "frmDialogConfigPcstream", "frmDialogConfigPrt", "frmDialogKeyboardMap",
+                    "frmDialogOptions", "frmPreferences", "frmDialogBreakpoints", "frmDialogExcludeFromSingleStep", "frmDialogDebugWindow", "frmDialogGetPeekFreq",
                     "frmDialogSirEdit", "frmDialogScanDisk", "frmDialogHardDriveParameters", "frmSpecialKeysHelp" }, opened);
             }
         }
