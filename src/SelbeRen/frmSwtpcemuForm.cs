@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Xml;
 using Rebex.TerminalEmulation;
 
 namespace SelbeRen
@@ -22,6 +23,9 @@ namespace SelbeRen
         private PictureBox[] picDriveStatus = new PictureBox[4];
         private Label[] lblDriveName = new Label[4];
         private string[] m_strDriveTag = new string[4];
+        private ToolStripMenuItem menuItemStep;
+        private ToolStripMenuItem menuItemContinue;
+        private frmAdvanced m_frmAdvanced;
 
         public frmSwtpcemuForm()
         {
@@ -74,6 +78,8 @@ namespace SelbeRen
                     new ToolStripMenuItem("&Breakpoints...", null, (s, e) => ShowDialog(new frmDialogBreakpoints())),
                     new ToolStripMenuItem("&Exclude From Single Step...", null, (s, e) => ShowDialog(new frmDialogExcludeFromSingleStep())),
                     new ToolStripMenuItem("&Registers and Memory...", null, (s, e) => ShowRegistersAndMemory()),
+                    menuItemStep = new ToolStripMenuItem("&Step", null, (s, e) => ResumeCpu(true)) { Enabled = false },
+                    menuItemContinue = new ToolStripMenuItem("C&ontinue", null, (s, e) => ResumeCpu(false)) { Enabled = false },
                     new ToolStripMenuItem("&Debug Window...", null, (s, e) => ShowDialog(new frmDialogDebugWindow())),
                     new ToolStripMenuItem("&Peek Frequency...", null, (s, e) => ShowDialog(new frmDialogGetPeekFreq()))),
                 new ToolStripMenuItem("D&isk", null,
@@ -98,6 +104,9 @@ namespace SelbeRen
                 picDriveStatus[drive] = new PictureBox { Name = "picDriveStatus" + drive, Left = 60, Top = top, Size = new Size(12, 12), SizeMode = PictureBoxSizeMode.StretchImage };
                 picDriveActivity[drive] = new PictureBox { Name = "picDriveActivity" + drive, Left = 60, Top = top + 16, Size = new Size(12, 12), SizeMode = PictureBoxSizeMode.StretchImage };
                 lblDriveName[drive] = new Label { Name = "lblDriveName" + drive, Left = 78, Top = top + 8, AutoSize = true, Text = "" };
+                int clickedDrive = drive;
+                picDrive[drive].Click += (s, e) => ChooseDriveImage("", clickedDrive);
+                lblDriveName[drive].Click += (s, e) => ChooseDriveImage("", clickedDrive);
                 tabPageGenericDrives.Controls.AddRange(new Control[] { picDrive[drive], picDriveStatus[drive], picDriveActivity[drive], lblDriveName[drive] });
             }
 
@@ -129,8 +138,74 @@ namespace SelbeRen
             }
         }
 
+        /// <summary>
+        /// frmAdvanced filled from the CPU; an open one is refilled (after a step, say).
+        /// </summary>
         public void ShowRegistersAndMemory()
         {
+            Cpu cpu = Program._cpu;
+            if (cpu == null)
+            {
+                return;
+            }
+            bool isNew = m_frmAdvanced == null || m_frmAdvanced.IsDisposed;
+            if (isNew)
+            {
+                m_frmAdvanced = new frmAdvanced();
+            }
+            m_frmAdvanced.ProcessorType = cpu.ProcessorType;
+            m_frmAdvanced.AARegister = cpu.A;
+            m_frmAdvanced.ABRegister = cpu.B;
+            m_frmAdvanced.CCRegister = cpu.CC;
+            m_frmAdvanced.DPRegister = cpu.DP;
+            m_frmAdvanced.IXRegister = cpu.X;
+            m_frmAdvanced.IYRegister = cpu.Y;
+            m_frmAdvanced.USRegister = cpu.U;
+            m_frmAdvanced.SPRegister = cpu.S;
+            m_frmAdvanced.PCRegister = cpu.PC;
+            m_frmAdvanced.emulatorMemory = cpu.Memory;
+            if (isNew)
+            {
+                m_frmAdvanced.Show(this);
+            }
+            else
+            {
+                m_frmAdvanced.LoadRegistersAndIXISPYMemoryControls();
+            }
+            m_frmAdvanced.LoadMemoryWindow();
+        }
+
+        /// <summary>
+        /// Raised on the CPU thread when it stops at a breakpoint or after a step: shows the
+        /// registers and memory and offers Step and Continue.
+        /// </summary>
+        public void CpuStoppedAtBreakpoint(object sender, EventArgs e)
+        {
+            OnWindowThread(() =>
+            {
+                menuItemStep.Enabled = true;
+                menuItemContinue.Enabled = true;
+                ShowRegistersAndMemory();
+            });
+        }
+
+        private void ResumeCpu(bool step)
+        {
+            Cpu cpu = Program._cpu;
+            if (cpu == null || !cpu.Stopped)
+            {
+                return;
+            }
+            menuItemStep.Enabled = false;
+            menuItemContinue.Enabled = false;
+            if (step)
+            {
+                cpu.Step();
+            }
+            else
+            {
+                cpu.Continue();
+            }
         }
 
         /// <summary>
@@ -159,51 +234,144 @@ namespace SelbeRen
 
         private void KillCpu()
         {
+            if (Program._cpu != null)
+            {
+                Program._cpu.Stop();
+            }
         }
 
         private void ResetCpu()
         {
+            if (Program._cpu != null)
+            {
+                Program._cpu.RequestReset();
+            }
         }
 
         private void FlushTraceBuffer()
         {
+            if (Program._cpu != null)
+            {
+                Program._cpu.WriteTraceBuffer(Program.dataDir + "trace.txt");
+            }
         }
+
+        public const string ConsoleDumpFileName = "ConsoleDump.txt";
 
         private void StartConsoleDump()
         {
+            _theConsole.Terminal.StartDump(Program.dataDir + ConsoleDumpFileName);
         }
 
         private void StopConsoleDump()
         {
+            _theConsole.Terminal.StopDump();
         }
 
         private void FlushConsoleDump()
         {
+            _theConsole.Terminal.FlushDump();
         }
 
+        /// <summary>Puts text in the keyboard buffer as if it were typed.</summary>
+        private void TypeText(string text)
+        {
+            _theConsole.keyStrokes.AddRange(text);
+        }
+
+        /// <summary>OS-9's setime form: yy/mm/dd hh:mm:ss.</summary>
         private void TypeOS9DateTime()
         {
+            TypeText(DateTime.Now.ToString("yy'/'MM'/'dd HH':'mm':'ss"));
         }
 
+        /// <summary>Lines are sent with CR alone, as the Return key sends them.</summary>
         private void TypeClipboard()
         {
+            if (Clipboard.ContainsText())
+            {
+                TypeText(Clipboard.GetText().Replace("\r\n", "\r").Replace('\n', '\r'));
+            }
         }
 
+        /// <summary>FLEX's DATE form: mm,dd,yy.</summary>
         private void TypeFlexDate()
         {
+            TypeText(DateTime.Now.ToString("MM','dd','yy"));
         }
 
+        /// <summary>UniFLEX's date form: mm-dd-yy hh:mm.</summary>
         private void TypeUniFlexDate()
         {
+            TypeText(DateTime.Now.ToString("MM'-'dd'-'yy HH':'mm"));
         }
 
         private void ReloadDriveMaps()
         {
+            LoadDrivesOfAllControllers();
         }
 
+        /// <summary>
+        /// Starts the machine with the console on the terminal control, then pumps keys to the
+        /// console until the CPU stops.
+        /// </summary>
         private void frmSwtpcemuForm_Shown(object sender, EventArgs e)
         {
+            _theConsole = new console(terminalControl);
+            terminalControl.KeyDown += terminalControl_KeyDown;
+            terminalControl.KeyPress += terminalControl_KeyPress;
+            terminalControl.Focus();
             Program.StartMachine();
+            _theConsole.Cpu = Program._cpu;
+            FormClosing += CloseAfterConsoleRun;
+            m_bConsoleRunning = true;
+            _theConsole.run();
+            m_bConsoleRunning = false;
+            if (m_bCloseRequested)
+            {
+                BeginInvoke((MethodInvoker)Close);
+            }
+        }
+
+        private bool m_bConsoleRunning = false;
+        private bool m_bCloseRequested = false;
+
+        /// <summary>
+        /// A window closed inside run()'s own event loop would lose the quit message that ends
+        /// Application.Run, so the close waits until run() has returned (FormClosing stops the CPU).
+        /// </summary>
+        private void CloseAfterConsoleRun(object sender, FormClosingEventArgs e)
+        {
+            if (m_bConsoleRunning)
+            {
+                e.Cancel = true;
+                m_bCloseRequested = true;
+            }
+        }
+
+        /// <summary>Keys of the keyboard map go to the console as keys, with their modifiers.</summary>
+        private void terminalControl_KeyDown(object sender, KeyEventArgs e)
+        {
+            // Under Mono, Application.DoEvents (run()'s loop) hands keys to the control without
+            // calling the window's ProcessCmdKey, so the special keys are passed on from here.
+            Message msg = new Message();
+            if (ProcessCmdKey(ref msg, e.KeyData))
+            {
+                e.SuppressKeyPress = true;
+                return;
+            }
+            ConsoleKey key = (ConsoleKey)e.KeyCode;
+            if (_theConsole._keyboard.keyboardMap.ContainsKey(key))
+            {
+                _theConsole.keyDown.Add(new ConsoleKeyInfo('\0', key, e.Shift, e.Alt, e.Control));
+                e.SuppressKeyPress = true;
+            }
+        }
+
+        private void terminalControl_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            _theConsole.keyStrokes.Add(e.KeyChar);
+            e.Handled = true;
         }
 
         private void frmSwtpcemuForm_FormClosing(object sender, FormClosingEventArgs e)
@@ -274,12 +442,127 @@ namespace SelbeRen
             OnWindowThread(() => lblDriveName[drive].Text = name);
         }
 
+        /// <summary>
+        /// Adds a tab for each board with its own FloppyDisks, unless it has one already. The tab is
+        /// named for the board's type, and its controls as FloppyController.LoadDrives finds them.
+        /// </summary>
         public void CreateDriveGroupBoxTabPages()
         {
+            XmlDocument doc = new XmlDocument();
+            doc.Load(Program.configFileName);
+            foreach (XmlElement board in doc.DocumentElement.SelectNodes(Program.ConfigSection + "/BoardConfiguration/Board[FloppyDisks]"))
+            {
+                string type = board.GetAttribute("Type");
+                if (tabControlDrives.TabPages.ContainsKey(type))
+                {
+                    continue;
+                }
+                TabPage page = new TabPage { Name = type, Text = board.HasAttribute("TabName") ? board.GetAttribute("TabName") : type };
+                for (int drive = 0; drive < 4; drive++)
+                {
+                    int top = 8 + drive * 40;
+                    int clickedDrive = drive;
+                    Button button = new Button { Name = string.Format("btnButtonSpecificDrive{0}", drive), Left = 8, Top = top, Size = new Size(52, 36) };
+                    button.Click += (s, e) => ChooseDriveImage(type.Replace("_", ""), clickedDrive);
+                    page.Controls.AddRange(new Control[] {
+                        button,
+                        new PictureBox { Name = string.Format("picStaticD{0}StatusSpecific", drive), Left = 64, Top = top, Size = new Size(12, 12), SizeMode = PictureBoxSizeMode.StretchImage },
+                        new PictureBox { Name = string.Format("picStaticD{0}ActivitySpecific", drive), Left = 64, Top = top + 16, Size = new Size(12, 12), SizeMode = PictureBoxSizeMode.StretchImage },
+                        new TextBox { Name = string.Format("txtEditDrive{0}FileSpecific", drive), Left = 82, Top = top + 6, Width = 120, ReadOnly = true } });
+                }
+                tabControlDrives.TabPages.Add(page);
+            }
         }
 
+        /// <summary>
+        /// Kept between the two DriveButtonClicked calls: the image chosen, not yet saved.
+        /// </summary>
+        internal string ChosenDriveImage;
+
+        /// <summary>
+        /// With selectImage the user chooses the image for the drive; without, the chosen image is
+        /// saved as the drive's Path in the configuration: in the FloppyDisks of the board whose
+        /// type is fdcType (underscores aside) if it has its own, else in the generic FloppyDisks.
+        /// The caller then reloads the drives.
+        /// </summary>
         public void DriveButtonClicked(string fdcType, int drive, bool selectImage)
         {
+            if (selectImage)
+            {
+                ChosenDriveImage = null;
+                using (OpenFileDialog dialog = new OpenFileDialog())
+                {
+                    dialog.Title = string.Format("Disk image for drive {0}", drive);
+                    dialog.Filter = "Disk images (*.dsk;*.ima;*.img)|*.dsk;*.ima;*.img|All files (*.*)|*.*";
+                    dialog.InitialDirectory = Program.dataDir;
+                    if (dialog.ShowDialog(this) == DialogResult.OK)
+                    {
+                        ChosenDriveImage = dialog.FileName;
+                    }
+                }
+                return;
+            }
+            if (ChosenDriveImage == null)
+            {
+                return;
+            }
+
+            XmlDocument doc = new XmlDocument();
+            doc.Load(Program.configFileName);
+            string disks = Program.ConfigSection + "/FloppyDisks";
+            foreach (XmlElement board in doc.DocumentElement.SelectNodes(Program.ConfigSection + "/BoardConfiguration/Board[FloppyDisks]"))
+            {
+                if (board.GetAttribute("Type").Replace("_", "") == fdcType.Replace("_", ""))
+                {
+                    disks = string.Format("{0}/BoardConfiguration/Board[@ID='{1}']/FloppyDisks", Program.ConfigSection, board.GetAttribute("ID"));
+                    break;
+                }
+            }
+            string disk = string.Format("{0}/Disk[@ID='{1}']", disks, drive);
+            // A drive the configuration does not list has no entry to take the path.
+            if (doc.DocumentElement.SelectSingleNode(disk) != null)
+            {
+                string path = ChosenDriveImage;
+                if (Program.dataDir.Length > 0 && path.StartsWith(Program.dataDir))
+                {
+                    path = path.Substring(Program.dataDir.Length);
+                }
+                Program.SaveConfigurationAttribute(doc, disk, "Path", path);
+                doc.Save(Program.configFileName);
+            }
+            ChosenDriveImage = null;
+        }
+
+        /// <summary>
+        /// A click on a drive: choose its image, save it, and mount it by reloading the drives.
+        /// </summary>
+        private void ChooseDriveImage(string fdcType, int drive)
+        {
+            DriveButtonClicked(fdcType, drive, true);
+            if (ChosenDriveImage == null)
+            {
+                return;
+            }
+            DriveButtonClicked(fdcType, drive, false);
+            LoadDrivesOfAllControllers();
+        }
+
+        /// <summary>
+        /// LoadDrives of every floppy controller: the boards' and the one behind the UIO.
+        /// </summary>
+        private void LoadDrivesOfAllControllers()
+        {
+            foreach (IODevice device in Program.Devices)
+            {
+                if (device is FloppyController)
+                {
+                    ((FloppyController)device).LoadDrives();
+                }
+            }
+            if (FD3712.Current != null)
+            {
+                FD3712.Current.LoadDrives();
+            }
         }
     }
 }
