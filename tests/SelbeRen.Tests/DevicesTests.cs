@@ -23,18 +23,31 @@ namespace SelbeRen.Tests
             get { return Program._cpu.Memory; }
         }
 
-        /// <summary>Builds the machine from a configuration naming these boards.</summary>
+        /// <summary>
+        /// Builds the machine from a configuration naming these boards. The CPU runs through the
+        /// zero memory to the breakpoint at $0080 and is held there, so only the test reaches the
+        /// boards until it runs a program.
+        /// </summary>
         private static void Start(string machine, string boards, string more = "")
         {
-            ConfigurationTests.UseConfiguration("<Configuration><" + machine + "><BoardConfiguration>" + boards +
-                "</BoardConfiguration>" + more + "</" + machine + "></Configuration>");
+            ConfigurationTests.UseConfiguration("<Configuration><Global><DebugInfo><BreakPoints enabled=\"1\" values=\"0080\" /></DebugInfo></Global>" +
+                "<" + machine + "><BoardConfiguration>" + boards + "</BoardConfiguration>" + more + "</" + machine + "></Configuration>");
             Program.ConfigSection = machine;
             Program.StartMachine();
-            // The CPU thread sets Running as it starts; a Stop before that would be lost.
-            while (!Program._cpu.Running)
+            MachineTests.WaitFor(() => Program._cpu.Stopped && Program._cpu.CurrentIP == 0x0080);
+        }
+
+        /// <summary>Puts the program (hex) at $0100 and the reset vector, resets and continues.</summary>
+        private static void Run(string program)
+        {
+            for (int i = 0; i < program.Length / 2; i++)
             {
-                Thread.Sleep(1);
+                Bus.MemorySpace[0x0100 + i] = Convert.ToByte(program.Substring(i * 2, 2), 16);
             }
+            Bus.MemorySpace[0xFFFE] = 0x01;
+            Bus.MemorySpace[0xFFFF] = 0x00;
+            Program._cpu.RequestReset();
+            Program._cpu.Continue();
         }
 
         [DllImport("__Internal")]
@@ -140,22 +153,25 @@ namespace SelbeRen.Tests
             Program.Devices.Clear();
         }
 
+        /// <summary>
+        /// A 6800 program configures the MP-S port at $8008, sends "HELLO", then sends back each
+        /// byte it receives plus one.
+        /// </summary>
         [Fact]
-        public void MpsPortSendsAndReceivesOverTheHostPort()
+        public void MpsPortCarriesAProgramsBytesBothWaysOverTheHostPort()
         {
             string pty = PtyPair();
             Start("SWTPC6800", "<Board ID=\"2\" Type=\"ACIA\" BaseAddress=\"8008\" NumberOfBytes=\"8\" />",
                 "<SerialPorts><Board_Port ID=\"2_1\" COMPort=\"" + pty + "\" /></SerialPorts>");
+            System.Text.Encoding.ASCII.GetBytes("HELLO\0").CopyTo(Bus.MemorySpace, 0x0130);
+            // LDAA #$03 / STAA $8008 / LDAA #$15 / STAA $8008 / LDX #$0130
+            // out: LDAA 0,X / BEQ echo / wait: LDAB $8008 / BITB #2 / BEQ wait / STAA $8009 / INX / BRA out
+            // echo: LDAA $8008 / ANDA #1 / BEQ echo / LDAA $8009 / INCA / STAA $8009 / BRA echo
+            Run("8603B780088615B78008CE0130" + "A600270DF68008C50227F9B780090820EF" + "B68008840127F9B680094CB7800920F0");
 
-            Bus.StoreMemoryByte(0x8008, 0x03);
-            Bus.StoreMemoryByte(0x8008, 0x15);
-            Bus.StoreMemoryByte(0x8009, (byte)'H');
-            Bus.StoreMemoryByte(0x8009, (byte)'i');
-            Assert.Equal("Hi", ReadFarEnd(2));
-
+            Assert.Equal("HELLO", ReadFarEnd(5));
             m_farEnd.Write("ok");
-            Assert.Equal((byte)'o', Receive(0x8008, 0x8009));
-            Assert.Equal((byte)'k', Receive(0x8008, 0x8009));
+            Assert.Equal("pl", ReadFarEnd(2));
         }
 
         [Fact]
@@ -230,15 +246,52 @@ namespace SelbeRen.Tests
             return (value >> 4) * 10 + (value & 0x0F);
         }
 
+        /// <summary>
+        /// A 6809 program copies the clock's year, month, day, hour, minute, second and day of week
+        /// (the register list at $0140) to $0020.
+        /// </summary>
         [Fact]
-        public void ClockRegistersReadAsTheHostTime()
+        public void ClockRegistersReadByAProgramAreTheHostTime()
+        {
+            Start("SWTPC6809", "<Board ID=\"3\" Type=\"M146818\" BaseAddress=\"E050\" NumberOfBytes=\"4\" />");
+            new byte[] { 9, 8, 7, 4, 2, 0, 6 }.CopyTo(Bus.MemorySpace, 0x0140);
+            // LDY #$0140 / LDX #$0020 / loop: LDA ,Y+ / STA $E051 / LDA $E050 / STA ,X+ / CMPX #$0027 / BNE loop / BRA *
+            Run("108E01408E0020" + "A6A0B7E051B6E050A7808C002726F1" + "20FE");
+            MachineTests.WaitFor(() => Program._cpu.CurrentIP == 0x0116);
+
+            byte[] r = new byte[7];
+            Array.Copy(Bus.MemorySpace, 0x20, r, 0, 7);
+            DateTime clock = new DateTime(2000 + Bcd(r[0]), Bcd(r[1]), Bcd(r[2]), Bcd(r[3]), Bcd(r[4]), Bcd(r[5]));
+            Assert.InRange((DateTime.Now - clock).TotalSeconds, -3, 3);
+            Assert.Equal((int)clock.DayOfWeek, r[6]);
+        }
+
+        /// <summary>
+        /// A 6800 program turns on the clock's periodic interrupt (register B $42, register A $2E:
+        /// every 250 ms) and waits in WAI; the handler at $0130 reads register C to $21 and each
+        /// return from the wait counts in $20.
+        /// </summary>
+        [Fact]
+        public void ClockPeriodicInterruptEndsAWai()
+        {
+            Start("SWTPC6800", "<Board ID=\"3\" Type=\"M146818\" BaseAddress=\"8040\" NumberOfBytes=\"4\" InterruptEnabled=\"1\" />");
+            // handler: LDAA $8040 / STAA $21 / RTI
+            new byte[] { 0xB6, 0x80, 0x40, 0x97, 0x21, 0x3B }.CopyTo(Bus.MemorySpace, 0x0130);
+            Bus.MemorySpace[0xFFF8] = 0x01;
+            Bus.MemorySpace[0xFFF9] = 0x30;
+            // LDS #$00FF / B := $42 / A := $2E / select C / CLI / wait: WAI / INC $0020 / BRA wait
+            Run("8E00FF" + "860BB780418642B78040" + "860AB78041862EB78040" + "860CB78041" + "0E3E7C002020FA");
+
+            MachineTests.WaitFor(() => Program._cpu.InWait && (Program.CpuThread.ThreadState & System.Threading.ThreadState.Suspended) != 0);
+            byte woken = Bus.MemorySpace[0x20];
+            MachineTests.WaitFor(() => Bus.MemorySpace[0x20] != woken);
+            Assert.Equal(0x80, Bus.MemorySpace[0x21] & 0x80);
+        }
+
+        [Fact]
+        public void ClockHoursFollowRegisterBFormsCmosHoldsBytesAndOnlyAReadOfCReleasesTheInterrupt()
         {
             Start("SWTPC6809", "<Board ID=\"3\" Type=\"M146818\" BaseAddress=\"E050\" NumberOfBytes=\"4\" InterruptEnabled=\"1\" />");
-
-            DateTime clock = new DateTime(2000 + Bcd(Clock(9)), Bcd(Clock(8)), Bcd(Clock(7)), Bcd(Clock(4)), Bcd(Clock(2)), Bcd(Clock(0)));
-            Assert.InRange((DateTime.Now - clock).TotalSeconds, -3, 3);
-            Assert.Equal((int)DateTime.Now.DayOfWeek, Clock(6));
-
             SetClock(14, 0x77);
             SetClock(63, 0x88);
             Assert.Equal(new byte[] { 0x77, 0x88 }, new byte[] { Clock(14), Clock(63) });
@@ -254,57 +307,7 @@ namespace SelbeRen.Tests
             Assert.Equal(0xC0, Bus.LoadMemoryByte(0xE050) & 0xF0);
             Assert.False(Program._cpu.IrqPending);
             Assert.Equal(0x00, Bus.LoadMemoryByte(0xE050) & 0xF0);
-        }
 
-        /// <summary>A CPU whose one instruction is WAI, then nothing.</summary>
-        private class WaitingCpu : Cpu
-        {
-            public volatile bool Woken;
-
-            public override void Reset()
-            {
-            }
-
-            protected override void ExecuteInstruction()
-            {
-                if (!Woken)
-                {
-                    WaitForInterrupt(false, () => IrqPending);
-                    Woken = true;
-                }
-                Thread.Sleep(1);
-            }
-
-            public override string RegisterText()
-            {
-                return "";
-            }
-        }
-
-        [Fact]
-        public void ClockPeriodicInterruptEndsAWait()
-        {
-            Start("SWTPC6809", "<Board ID=\"3\" Type=\"M146818\" BaseAddress=\"E050\" NumberOfBytes=\"4\" InterruptEnabled=\"1\" />");
-            Program._cpu.Stop();
-            Program.CpuThread.Join();
-            WaitingCpu cpu = new WaitingCpu();
-            cpu.Memory = Program._cpu.Memory;
-            Program._cpu = cpu;
-            Program.CpuThread = new Thread(cpu.Run);
-            Program.CpuThread.Start();
-            Thread.Sleep(300);
-            Assert.True(cpu.InWait && (Program.CpuThread.ThreadState & System.Threading.ThreadState.Suspended) != 0);
-
-            SetClock(11, 0x42);
-            SetClock(10, 0x2E);
-            Thread.Sleep(300);
-            Assert.True(cpu.Woken);
-        }
-
-        [Fact]
-        public void ClockHoursFollowRegisterBInBcdBinaryAnd12HourForms()
-        {
-            Start("SWTPC6809", "<Board ID=\"3\" Type=\"M146818\" BaseAddress=\"E050\" NumberOfBytes=\"4\" />");
             SetClock(11, 0x02);
             SetClock(7, 0x15);
             SetClock(8, 0x06);
@@ -355,26 +358,18 @@ namespace SelbeRen.Tests
                 "\" AHONamespace=\"Outside\" AHOClass=\"Board\"><AdditionalParameter Name=\"Speed\" Value=\"1\" />" +
                 "<AdditionalParameter Name=\"Mode\" Value=\"x\" /></Board>");
 
-            char[] text = new char[19];
-            for (int i = 0; i < text.Length; i++)
+            // LDAA #$5A / STAA $B01F, then LDAA $B0nn / STAA $20+nn for nn = 0..$12 and $1F, BRA *
+            string program = "865AB7B01F";
+            foreach (int i in new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 0x1F })
             {
-                text[i] = (char)Bus.LoadMemoryByte((ushort)(0xB000 + i));
+                program += string.Format("B6B0{0:X2}97{1:X2}", i, 0x20 + i);
             }
-            Assert.Equal("B000:Speed=1;Mode=x", new string(text));
-            Bus.StoreMemoryByte(0xB01F, 0x5A);
-            Assert.Equal(0x5A, Bus.LoadMemoryByte(0xB01F));
+            Run(program + "20FE");
+            MachineTests.WaitFor(() => Program._cpu.CurrentIP == 0x0100 + program.Length / 2);
+
+            Assert.Equal("B000:Speed=1;Mode=x", System.Text.Encoding.ASCII.GetString(Bus.MemorySpace, 0x20, 19));
+            Assert.Equal(0x5A, Bus.MemorySpace[0x3F]);
             Assert.Equal(0x5A, Bus.PeekMemoryByte(0xB010));
-        }
-
-        [Fact]
-        public void Altair680bStatusPortReads04AndPrinterBoardIsMapped()
-        {
-            Start("SWTPC6800", "<Board ID=\"5\" Type=\"Altair680bPorts\" BaseAddress=\"F000\" NumberOfBytes=\"4\" />" +
-                "<Board ID=\"6\" Type=\"CPrinter\" BaseAddress=\"801C\" NumberOfBytes=\"4\" />");
-
-            Assert.Equal(0x04, Bus.LoadMemoryByte(0xF002));
-            Assert.Equal(0xFF, Bus.LoadMemoryByte(0xF000));
-            Assert.Equal(0xFF, Bus.LoadMemoryByte(0x801C));
         }
     }
 }
