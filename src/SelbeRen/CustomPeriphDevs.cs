@@ -35,10 +35,11 @@ namespace SelbeRen
         public string additionalParametersString = "";
 
         /// <summary>
-        /// Reads the add-on named by the board's AHODll (relative to the configuration's folder),
-        /// AHONamespace and AHOClass attributes and its AdditionalParameter Name/Value children,
-        /// loads the assembly and creates the instance. With parameters, methods[0] is the Init that
-        /// takes the parameter string.
+        /// Reads the add-on named by the board's AHODll (a relative name is taken in dataDir, or in
+        /// the configuration's folder while dataDir is not set), AHONamespace and AHOClass
+        /// attributes and its AdditionalParameter Name/Value children, loads the assembly and
+        /// creates the instance. With parameters, methods[0] is the Init that takes the parameter
+        /// string.
         /// </summary>
         public AHO(int boardId)
         {

@@ -103,12 +103,7 @@ namespace SelbeRen.Tests
         /// <summary>Polls the status at statusAddress until RDRF, then reads the data register.</summary>
         private static byte Receive(ushort statusAddress, ushort dataAddress)
         {
-            DateTime giveUp = DateTime.Now.AddSeconds(3);
-            while ((Bus.LoadMemoryByte(statusAddress) & 0x01) == 0)
-            {
-                Assert.True(DateTime.Now < giveUp, "nothing received");
-                Thread.Sleep(5);
-            }
+            MachineTests.WaitFor(() => (Bus.LoadMemoryByte(statusAddress) & 0x01) != 0);
             return Bus.LoadMemoryByte(dataAddress);
         }
 
@@ -354,7 +349,7 @@ namespace SelbeRen.Tests
                 " public byte Peek(ushort m) { return last; } } }");
             Assert.Empty(built.Errors);
 
-            Start("SWTPC6800", "<Board ID=\"4\" Type=\"AHO\" BaseAddress=\"B000\" NumberOfBytes=\"32\" AHODll=\"" + Path.GetFileName(dll) +
+            Start("SWTPC6800", "<Board ID=\"4\" Type=\"AHO\" BaseAddress=\"B000\" NumberOfBytes=\"32\" AHODll=\"" + dll +
                 "\" AHONamespace=\"Outside\" AHOClass=\"Board\"><AdditionalParameter Name=\"Speed\" Value=\"1\" />" +
                 "<AdditionalParameter Name=\"Mode\" Value=\"x\" /></Board>");
 
