@@ -135,10 +135,12 @@ namespace SelbeRen
             return false;
         }
 
-        /// <summary>The body of Program.CpuThread: reset, then run until Stop.</summary>
+        /// <summary>
+        /// The body of Program.CpuThread: reset, then run until Stop. The starter sets Running
+        /// before the thread starts, so a Stop that comes first is not lost.
+        /// </summary>
         public void Run()
         {
-            Running = true;
             Reset();
             while (Running)
             {

@@ -113,6 +113,7 @@ namespace SelbeRen
             {
                 _cpu.StoppedAtBreakpoint += _mainForm.CpuStoppedAtBreakpoint;
             }
+            _cpu.Running = true;
             CpuThread = new Thread(_cpu.Run);
             CpuThread.Name = "CPU";
             CpuThread.Start();

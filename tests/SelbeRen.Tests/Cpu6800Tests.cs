@@ -31,6 +31,7 @@ namespace SelbeRen.Tests
             m_cpu.BreakpointAddress.Add(0x0100);
             m_cpu.BreakpointsEnabled = true;
             m_cpu.StoppedAtBreakpoint += (s, e) => m_stopped.Set();
+            m_cpu.Running = true;
             Program.CpuThread = new Thread(m_cpu.Run);
             Program.CpuThread.Start();
             Assert.True(m_stopped.WaitOne(5000));

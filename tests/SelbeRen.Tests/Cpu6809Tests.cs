@@ -55,6 +55,7 @@ namespace SelbeRen.Tests
                 setup(cpu.Memory);
             }
             Program._cpu = cpu;
+            cpu.Running = true;
             Program.CpuThread = new Thread(cpu.Run);
             Program.CpuThread.Start();
             return cpu;
