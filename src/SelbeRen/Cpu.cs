@@ -91,6 +91,18 @@ namespace SelbeRen
 
         public abstract string RegisterText();
 
+        protected byte Fetch()
+        {
+            return Memory.LoadMemoryByte(PC++);
+        }
+
+        protected ushort FetchWord()
+        {
+            ushort word = Memory.LoadMemoryWord(PC);
+            PC += 2;
+            return word;
+        }
+
         public void RequestReset()
         {
             m_bResetRequested = true;

@@ -75,18 +75,6 @@ namespace SelbeRen
             }
         }
 
-        private byte Fetch()
-        {
-            return Memory.LoadMemoryByte(PC++);
-        }
-
-        private ushort FetchWord()
-        {
-            ushort word = Memory.LoadMemoryWord(PC);
-            PC += 2;
-            return word;
-        }
-
         private void Push(byte value)
         {
             Memory.StoreMemoryByte(S--, value);

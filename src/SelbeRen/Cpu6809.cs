@@ -32,18 +32,6 @@ namespace SelbeRen
             PC = Memory.LoadMemoryWord(0xFFFE);
         }
 
-        private byte Fetch()
-        {
-            return Memory.LoadMemoryByte(PC++);
-        }
-
-        private ushort Fetch16()
-        {
-            ushort word = Memory.LoadMemoryWord(PC);
-            PC += 2;
-            return word;
-        }
-
         private void Flags(int mask, int values)
         {
             CC = (byte)((CC & ~mask) | values);
@@ -228,11 +216,11 @@ namespace SelbeRen
                 case 0x5: address = reg + (sbyte)B; break;
                 case 0x6: address = reg + (sbyte)A; break;
                 case 0x8: address = reg + (sbyte)Fetch(); break;
-                case 0x9: address = reg + Fetch16(); break;
+                case 0x9: address = reg + FetchWord(); break;
                 case 0xB: address = reg + D; break;
                 case 0xC: address = (sbyte)Fetch(); address += PC; break;
-                case 0xD: address = Fetch16(); address += PC; break;
-                case 0xF: address = Fetch16(); break;
+                case 0xD: address = FetchWord(); address += PC; break;
+                case 0xF: address = FetchWord(); break;
                 default: address = reg; break;
             }
             if ((postbyte & 0x10) != 0)
@@ -254,7 +242,7 @@ namespace SelbeRen
                 case 1: return (ushort)((DP << 8) | Fetch());
                 case 2: return Indexed();
             }
-            return Fetch16();
+            return FetchWord();
         }
 
         /// <summary>Branch condition of the low nibble: BRA BRN BHI BLS BCC BCS BNE BEQ BVC BVS BPL BMI BGE BLT BGT BLE.</summary>
@@ -381,7 +369,7 @@ namespace SelbeRen
                     }
                     else if (op == 0x10 && next > 0x20 && next < 0x30)
                     {
-                        ushort offset = Fetch16();
+                        ushort offset = FetchWord();
                         if (Condition(next & 0x0F))
                         {
                             PC += offset;
@@ -398,7 +386,7 @@ namespace SelbeRen
                     break;
                 case 0x16:
                 case 0x17:
-                    ushort displacement = Fetch16();
+                    ushort displacement = FetchWord();
                     if (op == 0x17)
                     {
                         Push16(ref S, PC);
