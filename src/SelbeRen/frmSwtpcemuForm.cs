@@ -152,6 +152,13 @@ namespace SelbeRen
             if (isNew)
             {
                 m_frmAdvanced = new frmAdvanced();
+                // The special keys work while the registers window has the focus too.
+                m_frmAdvanced.KeyPreview = true;
+                m_frmAdvanced.KeyDown += (s, e) =>
+                {
+                    Message msg = new Message();
+                    e.Handled = ProcessCmdKey(ref msg, e.KeyData);
+                };
             }
             m_frmAdvanced.ProcessorType = cpu.ProcessorType;
             m_frmAdvanced.AARegister = cpu.A;
