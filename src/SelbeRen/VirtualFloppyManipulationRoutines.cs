@@ -14,15 +14,10 @@ namespace SelbeRen
             public byte formatByte;
         }
 
-        private string m_strPath;
-        private FileStream m_fs;
-
         public PhysicalParameters physicalParameters = new PhysicalParameters();
 
         public VirtualFloppyManipulationRoutines(string path, FileStream fs)
         {
-            m_strPath = path;
-            m_fs = fs;
         }
 
         /// <summary>

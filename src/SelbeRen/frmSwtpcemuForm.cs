@@ -154,11 +154,7 @@ namespace SelbeRen
                 m_frmAdvanced = new frmAdvanced();
                 // The special keys work while the registers window has the focus too.
                 m_frmAdvanced.KeyPreview = true;
-                m_frmAdvanced.KeyDown += (s, e) =>
-                {
-                    Message msg = new Message();
-                    e.Handled = ProcessCmdKey(ref msg, e.KeyData);
-                };
+                m_frmAdvanced.KeyDown += (s, e) => e.Handled = ProcessSpecialKey(e.KeyData);
             }
             m_frmAdvanced.ProcessorType = cpu.ProcessorType;
             m_frmAdvanced.AARegister = cpu.A;
@@ -227,7 +223,7 @@ namespace SelbeRen
                 case Keys.Control | Keys.F3: StartConsoleDump(); return true;
                 case Keys.Control | Keys.F4: StopConsoleDump(); return true;
                 case Keys.Control | Keys.F5: FlushConsoleDump(); return true;
-                case Keys.Control | Keys.F6: ReloadDriveMaps(); return true;
+                case Keys.Control | Keys.F6: LoadDrivesOfAllControllers(); return true;
                 case Keys.Control | Keys.F7: Program.TraceEnabled = !Program.TraceEnabled; return true;
                 case Keys.Control | Keys.F8: FlushTraceBuffer(); return true;
                 case Keys.F8: TypeOS9DateTime(); return true;
@@ -237,6 +233,13 @@ namespace SelbeRen
                 case Keys.F12: IODevice.DebugOutputEnabled = !IODevice.DebugOutputEnabled; return true;
             }
             return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        /// <summary>The special keys, for keys that reach a control's KeyDown instead.</summary>
+        private bool ProcessSpecialKey(Keys keyData)
+        {
+            Message msg = new Message();
+            return ProcessCmdKey(ref msg, keyData);
         }
 
         private void KillCpu()
@@ -313,11 +316,6 @@ namespace SelbeRen
             TypeText(DateTime.Now.ToString("MM'-'dd'-'yy HH':'mm"));
         }
 
-        private void ReloadDriveMaps()
-        {
-            LoadDrivesOfAllControllers();
-        }
-
         /// <summary>
         /// Starts the machine with the console on the terminal control, then pumps keys to the
         /// console until the CPU stops.
@@ -361,8 +359,7 @@ namespace SelbeRen
         {
             // Under Mono, Application.DoEvents (run()'s loop) hands keys to the control without
             // calling the window's ProcessCmdKey, so the special keys are passed on from here.
-            Message msg = new Message();
-            if (ProcessCmdKey(ref msg, e.KeyData))
+            if (ProcessSpecialKey(e.KeyData))
             {
                 e.SuppressKeyPress = true;
                 return;
