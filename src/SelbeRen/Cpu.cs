@@ -148,12 +148,16 @@ namespace SelbeRen
         }
 
         /// <summary>
-        /// The body of Program.CpuThread: reset, then run until Stop. The starter sets Running
-        /// before the thread starts, so a Stop that comes first is not lost.
+        /// The body of Program.CpuThread: held in reset, as with the reset line down, until the
+        /// first RequestReset, then run until Stop. The starter sets Running before the thread
+        /// starts, so a Stop that comes first is not lost.
         /// </summary>
         public void Run()
         {
-            Reset();
+            while (Running && !m_bResetRequested)
+            {
+                Thread.Sleep(1);
+            }
             while (Running)
             {
                 if (m_bResetRequested)

@@ -11,9 +11,9 @@ namespace SelbeRen.Tests
 {
     public class ConsoleTests
     {
-        // The CPU stops at the breakpoint before its first instruction, so only the test uses the ports.
+        // The CPU is held in reset, so only the test uses the ports.
         private const string Config =
-            "<Configuration><Global><DebugInfo><BreakPoints enabled=\"1\" values=\"0000\" /></DebugInfo></Global><SWTPC6800>" +
+            "<Configuration><SWTPC6800>" +
             "<BoardConfiguration><Board ID=\"0\" Type=\"Console\" BaseAddress=\"8004\" NumberOfBytes=\"2\" InterruptEnabled=\"1\" /></BoardConfiguration>" +
             "<KeyBoardMap><UpArrow Normal=\"up\" Shifted=\"S\" Control=\"C\" Both=\"B\" Alt=\"A\" />" +
             "<Decimal Normal=\"^[x^^y^a\" /></KeyBoardMap>" +
@@ -61,21 +61,19 @@ namespace SelbeRen.Tests
 
         /// <summary>
         /// Prints "HELLO" from $0130, then echoes what it reads, at the console port at $8004 (6800)
-        /// or its mirror at $E004 (6809). The CPU runs through the zero memory to the breakpoint at
-        /// $0080, where the program is put in and the CPU reset.
+        /// or its mirror at $E004 (6809). The program is put in while the CPU is held in reset, then
+        /// the CPU is reset.
         /// </summary>
         [Theory]
         [InlineData("SWTPC6800", "8004", 2, "CE0130A600270DF68004C50227F9B780050820EFB680048401" + "27F9B68005B7800520F1")]
         [InlineData("SWTPC6809", "E000", 8, "8E0130A680270CF6E004C50227F9B7E00520F0B6E0048401" + "27F9B6E005B7E00520F1")]
         public void ProgramShowsHelloAndEchoesTypedAndMappedKeys(string machine, string consoleAddress, int numberOfBytes, string program)
         {
-            TerminalControl screen = StartMachine(Config.Replace("0000", "0080").Replace("SWTPC6800", machine).Replace("\"8004\" NumberOfBytes=\"2\"", "\"" + consoleAddress + "\" NumberOfBytes=\"" + numberOfBytes + "\""), machine);
+            TerminalControl screen = StartMachine(Config.Replace("SWTPC6800", machine).Replace("\"8004\" NumberOfBytes=\"2\"", "\"" + consoleAddress + "\" NumberOfBytes=\"" + numberOfBytes + "\""), machine);
             console theConsole = frmSwtpcemuForm._theConsole;
             Cpu cpu = Program._cpu;
             try
             {
-                WaitFor(() => cpu.Stopped && cpu.CurrentIP == 0x0080);
-
                 for (int i = 0; i < program.Length / 2; i++)
                 {
                     cpu.Memory.MemorySpace[0x0100 + i] = Convert.ToByte(program.Substring(i * 2, 2), 16);
@@ -83,7 +81,6 @@ namespace SelbeRen.Tests
                 System.Text.Encoding.ASCII.GetBytes("HELLO\0").CopyTo(cpu.Memory.MemorySpace, 0x0130);
                 cpu.Memory.MemorySpace[0xFFFE] = 0x01;
                 cpu.RequestReset();
-                cpu.Continue();
                 WaitFor(() => screen.GetLine(0).StartsWith("HELLO "));
 
                 theConsole.keyStrokes.Add('a');

@@ -32,6 +32,7 @@ namespace SelbeRen.Tests
             m_cpu.BreakpointsEnabled = true;
             m_cpu.StoppedAtBreakpoint += (s, e) => m_stopped.Set();
             m_cpu.Running = true;
+            m_cpu.RequestReset();
             Program.CpuThread = new Thread(m_cpu.Run);
             Program.CpuThread.Start();
             Assert.True(m_stopped.WaitOne(5000));

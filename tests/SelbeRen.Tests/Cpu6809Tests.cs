@@ -56,6 +56,7 @@ namespace SelbeRen.Tests
             }
             Program._cpu = cpu;
             cpu.Running = true;
+            cpu.RequestReset();
             Program.CpuThread = new Thread(cpu.Run);
             Program.CpuThread.Start();
             return cpu;
@@ -73,22 +74,18 @@ namespace SelbeRen.Tests
         [Fact]
         public void Runs6809ProgramLoadedIntoTheConfiguredMachineAfterReset()
         {
-            // The breakpoint at $0000 holds the empty machine until the program is in memory.
-            ConfigurationTests.UseConfiguration("<Configuration><Global><Machine Name=\"SWTPC6809\" />" +
-                "<DebugInfo><BreakPoints enabled=\"1\" values=\"0000\" /></DebugInfo></Global>" +
+            ConfigurationTests.UseConfiguration("<Configuration><Global><Machine Name=\"SWTPC6809\" /></Global>" +
                 "<SWTPC6809><BoardConfiguration /></SWTPC6809></Configuration>");
             Program.ConfigSection = "SWTPC6809";
             Program.StartMachine();
             Cpu cpu = Program._cpu;
             Assert.IsType<Cpu6809>(cpu);
-            WaitFor(() => cpu.Stopped && cpu.CurrentIP == 0x0000);
 
             // LDS #$0200; CLRA; LDB #10; BSR add; STA $0300; BRA *
             // add: PSHS B; ADDA ,S+; DECB; BNE add; RTS
             Place(cpu.Memory, 0x0100, "10 CE 02 00 4F C6 0A 8D 05 B7 03 00 20 FE 34 04 AB E0 5A 26 F9 39");
             Place(cpu.Memory, 0xFFFE, "01 00");
             cpu.RequestReset();
-            cpu.Continue();
             WaitFor(() => cpu.CurrentIP == 0x010C);
             StopCpu();
             Assert.Equal(55, cpu.Memory.MemorySpace[0x0300]);

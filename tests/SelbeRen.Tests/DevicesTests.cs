@@ -24,20 +24,17 @@ namespace SelbeRen.Tests
         }
 
         /// <summary>
-        /// Builds the machine from a configuration naming these boards. The CPU runs through the
-        /// zero memory to the breakpoint at $0080 and is held there, so only the test reaches the
-        /// boards until it runs a program.
+        /// Builds the machine from a configuration naming these boards. The CPU is held in reset,
+        /// so only the test reaches the boards until it runs a program.
         /// </summary>
         private static void Start(string machine, string boards, string more = "")
         {
-            ConfigurationTests.UseConfiguration("<Configuration><Global><DebugInfo><BreakPoints enabled=\"1\" values=\"0080\" /></DebugInfo></Global>" +
-                "<" + machine + "><BoardConfiguration>" + boards + "</BoardConfiguration>" + more + "</" + machine + "></Configuration>");
+            ConfigurationTests.UseConfiguration("<Configuration><" + machine + "><BoardConfiguration>" + boards + "</BoardConfiguration>" + more + "</" + machine + "></Configuration>");
             Program.ConfigSection = machine;
             Program.StartMachine();
-            MachineTests.WaitFor(() => Program._cpu.Stopped && Program._cpu.CurrentIP == 0x0080);
         }
 
-        /// <summary>Puts the program (hex) at $0100 and the reset vector, resets and continues.</summary>
+        /// <summary>Puts the program (hex) at $0100 and the reset vector, and resets.</summary>
         private static void Run(string program)
         {
             for (int i = 0; i < program.Length / 2; i++)
@@ -47,7 +44,6 @@ namespace SelbeRen.Tests
             Bus.MemorySpace[0xFFFE] = 0x01;
             Bus.MemorySpace[0xFFFF] = 0x00;
             Program._cpu.RequestReset();
-            Program._cpu.Continue();
         }
 
         [DllImport("__Internal")]

@@ -11,9 +11,8 @@ namespace SelbeRen.Tests
 {
     /// <summary>
     /// The machine as the program joins it: configuration -> Program.StartMachine -> CPU thread,
-    /// programs loaded through frmDialogLoadS1File. Each machine starts with memory all zero, so the
-    /// CPU runs through it as undefined opcodes until it reaches the breakpoint the configuration
-    /// names; the test loads its program while the CPU is held there, then resets and continues.
+    /// programs loaded through frmDialogLoadS1File. Each machine starts held in reset; the test
+    /// loads its program, then resets.
     /// </summary>
     public class MachineTests : IDisposable
     {
@@ -62,10 +61,8 @@ namespace SelbeRen.Tests
         /// <summary>Loads the counter program, resets and continues: stops in the loop after the first INCA.</summary>
         private static Cpu RunCounterToBreakpoint()
         {
-            Cpu cpu = StoppedAt(0x0105);
             LoadS1(CounterS1, true);
-            cpu.RequestReset();
-            cpu.Continue();
+            Program._cpu.RequestReset();
             return StoppedAt(0x0105, c => c.A == 1);
         }
 
@@ -93,17 +90,18 @@ namespace SelbeRen.Tests
         }
 
         [Fact]
-        public void J2_ProgramLoadedAsRomRunsAfterResetReadsABoardAndCannotWriteItsRom()
+        public void J2_ProgramLoadedAsRomRunsOnlyAfterResetReadsABoardAndCannotWriteItsRom()
         {
-            StartMachine("<BreakPoints enabled=\"1\" values=\"0080\" />",
-                "<Board ID=\"0\" Type=\"Altair680bPorts\" BaseAddress=\"F000\" NumberOfBytes=\"4\" />");
-            Cpu cpu = StoppedAt(0x0080);
+            StartMachine("", "<Board ID=\"0\" Type=\"Altair680bPorts\" BaseAddress=\"F000\" NumberOfBytes=\"4\" />");
+            Cpu cpu = Program._cpu;
 
             // LDAA $F002 / STAA $20 / STAA $0100 / BRA *
             LoadS1("S10D0100B6F0029720B7010020FEBC\nS105FFFE0100FC\n", true);
             Assert.Equal(Memory.ROM, cpu.Memory.DeviceMap[0x0100]);
+            Thread.Sleep(200);
+            Assert.Equal(0, cpu.Memory.MemorySpace[0x20]);
+            Assert.Equal(new byte[] { 0x01, 0x00 }, new[] { cpu.Memory.MemorySpace[0xFFFE], cpu.Memory.MemorySpace[0xFFFF] });
             cpu.RequestReset();
-            cpu.Continue();
 
             WaitFor(() => cpu.CurrentIP == 0x0108);
             Assert.Equal(0x04, cpu.Memory.MemorySpace[0x20]);
