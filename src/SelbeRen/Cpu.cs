@@ -229,7 +229,7 @@ namespace SelbeRen
         {
             lock (TraceBuffer)
             {
-                File.WriteAllLines(fileName, TraceBuffer.ToArray());
+                File.AppendAllLines(fileName, TraceBuffer.ToArray());
                 TraceBuffer.Clear();
             }
         }

@@ -745,9 +745,9 @@ namespace SelbeRen
                                 try
                                 {
                                     // FileShare.ReadWrite lets another process open the same image
-                                    // while it is mounted. A read-only image throws here, and that
-                                    // is caught by the handler below.
-                                    FileStream ds = File.Open(driveImagePaths[loop], FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+                                    // while it is mounted. A read-only image is opened for reading.
+                                    bool readOnly = (File.GetAttributes(driveImagePaths[loop]) & FileAttributes.ReadOnly) == FileAttributes.ReadOnly;
+                                    FileStream ds = File.Open(driveImagePaths[loop], FileMode.Open, readOnly ? FileAccess.Read : FileAccess.ReadWrite, FileShare.ReadWrite);
                                     _floppyDriveStream[loop] = ds;
                                     // The manipulation routines get the same stream that is stored
                                     // in FloppyDriveStream, so closing one closes the other's

@@ -42,7 +42,7 @@ namespace SelbeRen
         DateTime now;
         DateTime then;
         /// <summary>
-        /// Drives both the one-second time advance and the periodic interrupt; its period is
+        /// Drives both the time advance and the periodic interrupt; its period is
         /// changed by writes to register A.
         /// </summary>
         Timer timerMC146818;
@@ -95,14 +95,13 @@ namespace SelbeRen
             {
                 lock (updatingRegisters)
                 {
-                    // Each tick adds one second whatever the timer period is, so at faster rates
-                    // set by register A the clock runs fast.
-                    now += new TimeSpan(0, 0, 0, 1);
+                    // Each tick adds its period, which register A sets.
+                    now += new TimeSpan(0, 0, 0, 0, rateMC146818);
                     timesCalled++;
-                    // Every 60th tick the minute is rebuilt from 'then' plus one minute, which
-                    // discards the seconds added in between. For example, with then at 10:00:00,
-                    // the 60th tick sets now and then to 10:01:00.
-                    if (timesCalled % 60 == 0)
+                    // After a minute's worth of ticks at the current rate the minute is rebuilt
+                    // from 'then' plus one minute. For example, with then at 10:00:00 and a
+                    // 500 ms rate, the 120th tick sets now and then to 10:01:00.
+                    if (timesCalled % (60000 / rateMC146818) == 0)
                     {
                         now = then + new TimeSpan(0, 1, 0);
                         then = now;
@@ -238,7 +237,7 @@ namespace SelbeRen
         {
             lock (updatingRegisters)
             {
-                regdow = (byte)_now.DayOfWeek;
+                regdow = (byte)((int)_now.DayOfWeek + 1);
 
                 if (dataModeBinary)
                 {

@@ -201,7 +201,7 @@ namespace SelbeRen.Tests
         }
 
         [Fact]
-        public void DumpKeysSaveTheConsoleOutput()
+        public void DumpAndTraceKeysSaveTheConsoleOutputAndTheTrace()
         {
             string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + "/";
             Directory.CreateDirectory(dir);
@@ -229,6 +229,13 @@ namespace SelbeRen.Tests
                 terminal.Write((byte)'E');
                 terminal.Write((byte)'F');
                 Assert.Equal("DE", File.ReadAllText(dump));
+
+                Program._cpu = new Cpu6800();
+                Program._cpu.TraceBuffer.Enqueue("first");
+                window.Press(Keys.Control | Keys.F8);
+                Program._cpu.TraceBuffer.Enqueue("second");
+                window.Press(Keys.Control | Keys.F8);
+                Assert.Equal(new[] { "first", "second" }, File.ReadAllLines(dir + "trace.txt"));
             }
             Program.consoleOutputBufferSize = 2000;
             Program.dataDir = "";

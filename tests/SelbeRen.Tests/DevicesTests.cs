@@ -254,7 +254,17 @@ namespace SelbeRen.Tests
             Array.Copy(Bus.MemorySpace, 0x20, r, 0, 7);
             DateTime clock = new DateTime(2000 + Bcd(r[0]), Bcd(r[1]), Bcd(r[2]), Bcd(r[3]), Bcd(r[4]), Bcd(r[5]));
             Assert.InRange((DateTime.Now - clock).TotalSeconds, -3, 3);
-            Assert.Equal((int)clock.DayOfWeek, r[6]);
+            Assert.Equal((int)clock.DayOfWeek + 1, r[6]);
+        }
+
+        [Fact]
+        public void ClockTimeAdvancesByThePeriodThatRegisterASets()
+        {
+            Start("SWTPC6809", "<Board ID=\"3\" Type=\"M146818\" BaseAddress=\"E050\" NumberOfBytes=\"4\" />");
+            SetClock(10, 0x2C);
+            SetClock(0, 0x00);
+            Thread.Sleep(1500);
+            Assert.InRange(Bcd(Clock(0)), 1, 2);
         }
 
         /// <summary>

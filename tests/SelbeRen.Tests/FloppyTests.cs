@@ -237,14 +237,15 @@ namespace SelbeRen.Tests
         }
 
         [Fact]
-        public void ReadOnlyImageShowsRedAndIsNotWritten()
+        public void ReadOnlyImageMountsForReadingShowsRedAndIsNotWritten()
         {
             string image = Image("locked.dsk", 30 * 256, 2, 10);
             File.SetAttributes(image, FileAttributes.ReadOnly);
             byte[] before = File.ReadAllBytes(image);
 
-            // Where the user may not write the file, LoadDrives reports it cannot open it.
-            Answering(DialogResult.OK, () => StartUio(Disks(image, "FLEX")));
+            Assert.Empty(Answering(DialogResult.OK, () => StartUio(Disks(image, "FLEX"))));
+            Assert.False(FD3712.Current.FloppyDriveStream[0].CanWrite);
+            Assert.Equal(FileBytes(image, 10 * 256, 256), ReadSector(0, 1, 1, 256));
             WriteSector(0, 1, 1, new byte[256]);
 
             Assert.Equal(Properties.Resources.reddot.GetPixel(1, 1), Pixel(GenericPanel, "picDriveStatus0"));
