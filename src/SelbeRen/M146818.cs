@@ -457,7 +457,9 @@ namespace SelbeRen
                                 // Low nibble of register A picks the periodic rate in
                                 // milliseconds; for example 0x0F gives a 500 ms tick. Values below
                                 // 8 fall back to 1000 ms. Each change restarts the timer with due
-                                // time 0.
+                                // time 0, and the minute count from the current clock time.
+                                then = now;
+                                timesCalled = 0;
                                 switch (c & 0x0F)
                                 {
                                     case 8:
@@ -529,6 +531,7 @@ namespace SelbeRen
                                     UpdateDateTimeRegisters(_now);
                                     now = _now;
                                     then = _now;
+                                    timesCalled = 0;
                                 }
 
 
@@ -604,6 +607,7 @@ namespace SelbeRen
 
                     now = new DateTime((int)(_yea + 2000), (int)_mon, (int)_day, (int)_hou, (int)_min, (int)_sec);
                     then = now;
+                    timesCalled = 0;
                 }
             }
         }
@@ -612,6 +616,7 @@ namespace SelbeRen
         {
             now = started;
             then = started;
+            timesCalled = 0;
             m_nRow = nRow;
             base.Init(nWhichController, sMemoryBase, sBaseAddress, nRow, bInterruptEnabled);
             // 0x03 sets DSE and 24-hour mode with BCD data, since DM is clear.

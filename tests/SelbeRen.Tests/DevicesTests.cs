@@ -268,6 +268,36 @@ namespace SelbeRen.Tests
         }
 
         /// <summary>
+        /// Fifteen ticks at the default rate, then a 500 ms rate: over the next 120 ticks (one
+        /// minute) the minute rebuild must not set the time back.
+        /// </summary>
+        [Fact]
+        public void ClockTimeNeverGoesBackAfterARateChange()
+        {
+            Start("SWTPC6809", "<Board ID=\"3\" Type=\"M146818\" BaseAddress=\"E050\" NumberOfBytes=\"4\" />");
+            M146818 clock = (M146818)Program.Devices[0];
+            for (int i = 0; i < 15; i++)
+            {
+                clock.M146818_TimerProc(null);
+            }
+            SetClock(10, 0x2F);
+            typeof(M146818).GetMethod("StopM146818imer", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(clock, null);
+            Thread.Sleep(100);
+
+            Func<int> time = () => Bcd(Clock(4)) * 3600 + Bcd(Clock(2)) * 60 + Bcd(Clock(0));
+            int first = time();
+            int last = first;
+            for (int i = 0; i < 120; i++)
+            {
+                clock.M146818_TimerProc(null);
+                int next = time();
+                Assert.InRange((next - last + 86400) % 86400, 0, 1);
+                last = next;
+            }
+            Assert.InRange((last - first + 86400) % 86400, 59, 61);
+        }
+
+        /// <summary>
         /// A 6800 program turns on the clock's periodic interrupt (register B $42, register A $2E:
         /// every 250 ms) and waits in WAI; the handler at $0130 reads register C to $21 and each
         /// return from the wait counts in $20.
