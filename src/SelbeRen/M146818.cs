@@ -68,6 +68,7 @@ namespace SelbeRen
         public void Dispose()
         {
             StopM146818imer();
+            timerMC146818.Dispose();
             timerMC146818 = null;
             base.Dispose();
         }
@@ -114,8 +115,11 @@ namespace SelbeRen
                 UpdateDateTimeRegisters(now);
 
                 // Marks a periodic flag (PF) in register C; a read of register C with peeking off
-                // keeps only the low nibble, which drops it.
-                regc0c |= 0x40;
+                // clears it.
+                lock (updatingRegisters)
+                {
+                    regc0c |= 0x40;
+                }
 
                 if (cpu != null)
                 {
@@ -275,9 +279,6 @@ namespace SelbeRen
 
         public override byte Read(ushort m)
         {
-            if (!peeking)
-                ClearInterrupt();
-
             byte b = 0xff;
             // Odd addresses are the register select and read back as 0xFF; even addresses go to
             // the selected register.
@@ -353,10 +354,16 @@ namespace SelbeRen
                             break;
                     }
 
-                    // Reading register C clears its flag bits (0xF0) except during a debugger
-                    // peek.
-                    if(!peeking)
-                        regc0c &= 0xf;
+                    // Reading register C clears the flag bits (0xF0) it returned and releases the
+                    // interrupt, except during a debugger peek.
+                    if (!peeking && currentlySelectedRegister == 12)
+                    {
+                        lock (updatingRegisters)
+                        {
+                            regc0c &= (byte)~(b & 0xF0);
+                        }
+                        ClearInterrupt();
+                    }
                     break;
 
                 case 1:
@@ -575,8 +582,9 @@ namespace SelbeRen
             }
 
             // Rebuilt after the lock above is released. The registers are decoded in the current
-            // mode. An out-of-range value, such as month 0 or second 60, makes the DateTime
-            // constructor throw.
+            // mode. A date that is not valid, such as month 0, second 60 or day 31 written while the
+            // month register still holds a shorter month, leaves the clock as it was until the
+            // fields make one.
             if(needUpdate)
             {
                 lock (updatingRegisters)
@@ -605,9 +613,15 @@ namespace SelbeRen
                         _hou = (dataModeBinary ? (uint)(reghou & 0x7F) : BCDToInt((byte)(reghou & 0x7F))) % 12 + ((reghou & 0x80) != 0 ? 12u : 0u);
                     }
 
-                    now = new DateTime((int)(_yea + 2000), (int)_mon, (int)_day, (int)_hou, (int)_min, (int)_sec);
-                    then = now;
-                    timesCalled = 0;
+                    try
+                    {
+                        now = new DateTime((int)(_yea + 2000), (int)_mon, (int)_day, (int)_hou, (int)_min, (int)_sec);
+                        then = now;
+                        timesCalled = 0;
+                    }
+                    catch (ArgumentOutOfRangeException)
+                    {
+                    }
                 }
             }
         }
