@@ -166,8 +166,7 @@ namespace SelbeRen
             }
             else
             {
-                // Non-raw images always write one 256-byte sector, whatever the sector count.
-                Program.m_fpSDCARD[currentDrive].Write(sectorBuffer, 0, 256);
+                Program.m_fpSDCARD[currentDrive].Write(sectorBuffer, 0, sectorCountRegister * 256);
             }
 
         }
@@ -188,10 +187,10 @@ namespace SelbeRen
                     if (writing)
                     {
                         sectorBuffer[sectorBufferIndex++] = b;
-                        // The image write happens only after the 256th data byte. The whole sector
-                        // is written in one call, then busy and DRQ are cleared and the drive
-                        // shows ready.
-                        if (sectorBufferIndex > 255)
+                        // The image write happens only after the last data byte of sectorCount
+                        // sectors. They are written in one call, then busy and DRQ are cleared and
+                        // the drive shows ready.
+                        if (sectorBufferIndex > ((sectorCountRegister * 256) - 1))
                         {
                             CalcOffset();
                             if ((statusRegister & 0x01) == 0)
@@ -223,9 +222,9 @@ namespace SelbeRen
 
                 case 2:
                     sectorCountRegister = b;
-                    // Reallocates the buffer per count. A count of 0 gives an empty buffer, so a
-                    // later data access throws.
-                    sectorBuffer = new byte[sectorCountRegister * 256];
+                    // Reallocates the buffer per count. A count of 0 keeps one sector's room, so
+                    // a data access ends at its first byte and transfers nothing.
+                    sectorBuffer = new byte[Math.Max((int)sectorCountRegister, 1) * 256];
                     break;
 
                 case 3:
