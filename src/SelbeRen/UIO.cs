@@ -166,9 +166,8 @@ namespace SelbeRen
                 // of "0".
                 if (baudRate.Length > 0 && parity.Length > 0 && stopBits.Length > 0 && dataBits.Length > 0 && interruptEnabled.Length > 0)
                 {
-                    // Convert.ToInt16 throws on text that is not a number, and on values outside
-                    // -32768 to 32767.
-                    aciaConfigurations._baudRate = Convert.ToInt16(baudRate);
+                    // Convert.ToInt32 throws on text that is not a number.
+                    aciaConfigurations._baudRate = Convert.ToInt32(baudRate);
 
                     int p = 0;
                     // A parity name not listed here leaves p at 0, which means no parity.
@@ -429,11 +428,16 @@ namespace SelbeRen
                             {
                                 // A new byte is pulled only when bit 0 is clear, so polling the
                                 // status never overwrites a byte the program has not read yet.
-                                // Reading offset 7 clears bit 0 again.
-                                if ((m_D_ACIACtrlPortRegister & 0x1) == 0)
+                                // Reading offset 7 clears bit 0 again. The receive event takes
+                                // bytes under the same lock and sets bit 0 when it does, so a
+                                // byte counted above is still there.
+                                lock (m_hCommPort)
                                 {
-                                    m_D_ACIADataPortRegister = (Byte)m_hCommPort.ReadByte();
-                                    m_D_ACIACtrlPortRegister |= 0x1;
+                                    if ((m_D_ACIACtrlPortRegister & 0x1) == 0)
+                                    {
+                                        m_D_ACIADataPortRegister = (Byte)m_hCommPort.ReadByte();
+                                        m_D_ACIACtrlPortRegister |= 0x1;
+                                    }
                                 }
                             }
                         }
@@ -456,9 +460,9 @@ namespace SelbeRen
                     m_D_ACIACtrlPortRegister &= 0xFE;
                     break;
                 case 9:
-                    // When C-side port B holds 'A' or '@', reads at offset 9 stream bytes from the
-                    // disk controller. Otherwise they return the character '9'.
-                    if (m_C_PortBDataRegister == (int)'A' || m_C_PortBDataRegister == (int)'@')
+                    // When a disk controller is connected and C-side port B holds 'A' or '@', reads
+                    // at offset 9 stream bytes from it. Otherwise they return the character '9'.
+                    if (fd3712 != null && (m_C_PortBDataRegister == (int)'A' || m_C_PortBDataRegister == (int)'@'))
                     {
                         b = fd3712.NextByte();
                     }
@@ -598,17 +602,24 @@ namespace SelbeRen
         UInt32 m_nInterruptMaskArray;
 
         /// <summary>
-        /// Runs on a serial-port event thread rather than the emulation thread. It takes one byte
-        /// per event and sets bit 0, replacing any byte still unread.
+        /// Runs on a serial-port event thread rather than the emulation thread. Under the lock
+        /// the status read takes, it takes one byte and sets bit 0, only when bit 0 is clear; the
+        /// status read pulls the bytes left behind.
         /// </summary>
         void ACIA_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             SerialPort sp = (SerialPort)sender;
-            int size = sp.BytesToRead;
+            lock (sp)
+            {
+                int size = sp.BytesToRead;
 
-            int data = sp.ReadByte();
-            m_D_ACIADataPortRegister = (Byte)data;
-            m_D_ACIACtrlPortRegister |= 0x1;
+                if (size > 0 && (m_D_ACIACtrlPortRegister & 0x1) == 0)
+                {
+                    int data = sp.ReadByte();
+                    m_D_ACIADataPortRegister = (Byte)data;
+                    m_D_ACIACtrlPortRegister |= 0x1;
+                }
+            }
         }
 
         /// <summary>
