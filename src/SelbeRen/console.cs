@@ -69,21 +69,20 @@ namespace SelbeRen
                                 try
                                 {
                                     _keyboard.ProcessKeystroke(keyStrokes[0]);
-                                    // The key is removed only after ProcessKeystroke returns, so
-                                    // one that throws stays at the head and is offered again on
-                                    // the next pass.
-                                    keyStrokes.RemoveAt(0);
                                 }
                                 catch { }
+                                // A key that throws is dropped too, so it cannot hold up the
+                                // keys behind it.
+                                keyStrokes.RemoveAt(0);
                             }
                             else if (keyDown.Count > 0)
                             {
                                 try
                                 {
                                     _keyboard.ProcessKeystroke(keyDown[0]);
-                                    keyDown.RemoveAt(0);
                                 }
                                 catch { }
+                                keyDown.RemoveAt(0);
                             }
                         }
                     }
