@@ -239,7 +239,7 @@ namespace SelbeRen
                         // Discards host input that arrived before the port was configured, so the
                         // program does not see stale bytes. Mono's ReadExisting waits for input when
                         // none is there, so it is called only when some is.
-                        if (m_hCommPort[parIndex] != null && m_nResetACIA[parIndex] == true && m_hCommPort[parIndex].BytesToRead > 0)
+                        if (m_hCommPort[parIndex] != null && m_hCommPort[parIndex].IsOpen && m_nResetACIA[parIndex] == true && m_hCommPort[parIndex].BytesToRead > 0)
                         {
                             string unusedData = m_hCommPort[parIndex].ReadExisting();
                         }
@@ -413,11 +413,11 @@ namespace SelbeRen
                             InitializeComPort(parIndex);
                         }
 
-                        // RDRF follows the host receive buffer on every status read, whether or
-                        // not DataReceived fired.
-                        if (m_hCommPort[parIndex] != null)
+                        // RDRF follows the host receive buffer, and a byte Peek has taken ahead,
+                        // on every status read, whether or not DataReceived fired.
+                        if (m_hCommPort[parIndex] != null && m_hCommPort[parIndex].IsOpen)
                         {
-                            if (m_hCommPort[parIndex].BytesToRead > 0)
+                            if (m_hCommPort[parIndex].BytesToRead > 0 || nextByteInBufferIsValid[parIndex])
                             {
                                 // set recieve bit.
                                 m_ACIA_StatusRegister[parIndex] |= (byte)ACIA_STATUS.ACIA_RDRF;
@@ -440,7 +440,7 @@ namespace SelbeRen
                         // lost.
                         if (!nextByteInBufferIsValid[parIndex])
                         {
-                            if (m_hCommPort[parIndex] != null && m_hCommPort[parIndex].BytesToRead > 0)
+                            if (m_hCommPort[parIndex] != null && m_hCommPort[parIndex].IsOpen && m_hCommPort[parIndex].BytesToRead > 0)
                             {
                                 nTempMPSDATA = m_hCommPort[parIndex].ReadByte();
                                 m_ACIA_DataRegister[parIndex] = (byte)nTempMPSDATA;
@@ -481,7 +481,7 @@ namespace SelbeRen
             {
                 value = nextByteInBuffer[parIndex];
 
-                if (!nextByteInBufferIsValid[parIndex] && m_hCommPort[parIndex] != null && m_hCommPort[parIndex].BytesToRead > 0)
+                if (!nextByteInBufferIsValid[parIndex] && m_hCommPort[parIndex] != null && m_hCommPort[parIndex].IsOpen && m_hCommPort[parIndex].BytesToRead > 0)
                 {
                     nextByteInBuffer[parIndex] = (byte)m_hCommPort[parIndex].ReadByte();
                     nextByteInBufferIsValid[parIndex] = true;
@@ -495,7 +495,8 @@ namespace SelbeRen
 
         /// <summary>
         /// Creates and opens the host port for slot i. If Open throws, the error is shown and the
-        /// unopened object stays in m_hCommPort, so later null checks do not try to open it again.
+        /// unopened object stays in m_hCommPort, so later null checks do not try to open it again;
+        /// reads ask the port for input only while it is open.
         /// </summary>
         private void InitializeComPort(int i)
         {
