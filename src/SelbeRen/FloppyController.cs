@@ -343,8 +343,8 @@ namespace SelbeRen
 
         private void ClearAllImageFileControls()
         {
-            // Only slots with an open stream have their path and format cleared. A slot whose path
-            // was stored but never opened keeps its old path.
+            // Every slot has its path and format cleared, so a slot whose image failed to open is
+            // opened again.
             for (int loop = 0; loop < 4; loop++)
             {
                 FileStream floppyFileStream = FloppyDriveStream[loop];
@@ -354,11 +354,11 @@ namespace SelbeRen
                     floppyFileStream.Close();
                     // Mark the FileStream as null
                     FloppyDriveStream[loop] = null;
-                    // Remove the path to the floppy image
-                    DriveImagePaths[loop] = null;
-                    // Remove the associated floppy drive type
-                    DriveImageFormats[loop] = null;
                 }
+                // Remove the path to the floppy image
+                DriveImagePaths[loop] = null;
+                // Remove the associated floppy drive type
+                DriveImageFormats[loop] = null;
             }
             // Clear the drive names since they no longer have associated object images to manage
             Program._mainForm.Drive0Name = "";
@@ -380,6 +380,8 @@ namespace SelbeRen
             // Determine which set of configurations to use
             if (this.GetType().Name != "FD3712")
             {
+                specificFloppiesElementExists = false;
+                genericFloppiesElementExists = false;
                 // Loop over the names of the available classes
                 for (int boardIndex = 0; boardIndex < 4; boardIndex++)
                 {
@@ -659,9 +661,8 @@ namespace SelbeRen
                     }
                     if (bValidFileAttributesFound)
                     {
-                        // ClearAllImageFileControls has already nulled the stored paths of drives
-                        // that were open, so on a reload an open drive's path always compares as
-                        // changed.
+                        // ClearAllImageFileControls has already nulled the stored paths, so on a
+                        // reload every drive's path compares as changed.
                         if (driveImagePaths[loop] != pathToDiskImageClean)
                         {
                             // We need to capture the information that the image path has changed
@@ -981,8 +982,10 @@ namespace SelbeRen
                             {
                                 Program._mainForm.DriveButtonClicked(fdcType, loop, true);
                                 Program._mainForm.DriveButtonClicked(fdcType, loop, false);
-                                // And reload the drives again
+                                // And reload the drives again; that mounts every drive, so this
+                                // load has nothing left to do.
                                 LoadDrives();
+                                return;
                             }
                         }
                     }
