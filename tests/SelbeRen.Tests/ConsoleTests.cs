@@ -84,6 +84,9 @@ namespace SelbeRen.Tests
                 WaitFor(() => screen.GetLine(0).StartsWith("HELLO "));
 
                 theConsole.keyStrokes.Add('a');
+                // A key whose handling throws does not hold up the keys behind it.
+                theConsole._keyboard.keyboardMap[ConsoleKey.F1] = new Keyboard.KeyboardMapEntry { normal = null };
+                theConsole.keyDown.Add(new ConsoleKeyInfo('\0', ConsoleKey.F1, false, false, false));
                 theConsole.keyDown.Add(new ConsoleKeyInfo('\0', ConsoleKey.UpArrow, false, false, false));
                 new Thread(() =>
                 {

@@ -199,10 +199,24 @@ namespace SelbeRen.Tests
         }
 
         [Fact]
+        public void MpsPortWhoseHostPortDoesNotOpenReadsAsNoInput()
+        {
+            string missing = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Assert.Single(FloppyTests.Answering(System.Windows.Forms.DialogResult.OK, () => Start("SWTPC6800",
+                "<Board ID=\"2\" Type=\"ACIA\" BaseAddress=\"8008\" NumberOfBytes=\"8\" />",
+                "<SerialPorts><Board_Port ID=\"2_1\" COMPort=\"" + missing + "\" /></SerialPorts>")));
+
+            Bus.StoreMemoryByte(0x8008, 0x03);
+            Bus.StoreMemoryByte(0x8008, 0x15);
+            Assert.Equal(0x02, Bus.LoadMemoryByte(0x8008));
+            Bus.LoadMemoryByte(0x8009);
+        }
+
+        [Fact]
         public void UioSerialAndParallelPortsAnswerAtTheBoardOffsets()
         {
             string pty = PtyPair();
-            Start("SWTPC6809", "<Board ID=\"1\" Type=\"UIO\" BaseAddress=\"E080\" NumberOfBytes=\"16\" FD3712=\"0\" PortName=\"" + pty + "\" />");
+            Start("SWTPC6809", "<Board ID=\"1\" Type=\"UIO\" BaseAddress=\"E080\" NumberOfBytes=\"16\" FD3712=\"0\" PortName=\"" + pty + "\" BaudRate=\"38400\" />");
 
             Assert.Equal(0x02, Bus.LoadMemoryByte(0xE086));
             Bus.StoreMemoryByte(0xE086, 0x03);
@@ -218,6 +232,13 @@ namespace SelbeRen.Tests
             Bus.StoreMemoryByte(0xE088, 0x04);
             Bus.StoreMemoryByte(0xE089, 0xFF);
             Assert.Equal(0xF0, Bus.PeekMemoryByte(0xE089));
+
+            // With no disk controller, the read command 'A' on C-side port B leaves offset 9 at '9'.
+            Bus.StoreMemoryByte(0xE08A, 0x00);
+            Bus.StoreMemoryByte(0xE08B, 0xFF);
+            Bus.StoreMemoryByte(0xE08A, 0x04);
+            Bus.StoreMemoryByte(0xE08B, (byte)'A');
+            Assert.Equal((byte)'9', Bus.LoadMemoryByte(0xE089));
         }
 
         private static byte Clock(int register)
@@ -332,6 +353,7 @@ namespace SelbeRen.Tests
             SetClock(10, 0x2F);
             Thread.Sleep(100);
             Assert.True(Program._cpu.IrqPending);
+            Clock(0);
             Bus.StoreMemoryByte(0xE051, 12);
             Assert.Equal(0xC0, Bus.PeekMemoryByte(0xE050) & 0xF0);
             Assert.True(Program._cpu.IrqPending);
@@ -343,6 +365,10 @@ namespace SelbeRen.Tests
             SetClock(7, 0x15);
             SetClock(8, 0x06);
             SetClock(9, 0x24);
+            // Day 31 is written while the month is still June, then July.
+            SetClock(7, 0x31);
+            SetClock(8, 0x07);
+            Assert.Equal(new byte[] { 0x31, 0x07 }, new byte[] { Clock(7), Clock(8) });
             SetClock(4, 0x23);
             SetClock(2, 0x45);
             SetClock(10, 0x28);

@@ -116,7 +116,7 @@ namespace SelbeRen.Tests
         }
 
         // Answers every message box shown while the action runs, and returns their captions.
-        private static List<string> Answering(DialogResult answer, Action action)
+        internal static List<string> Answering(DialogResult answer, Action action)
         {
             List<string> captions = new List<string>();
             using (Timer timer = new Timer { Interval = 50 })
@@ -178,11 +178,11 @@ namespace SelbeRen.Tests
             sd.Init(0, Program._cpu.Memory.MemorySpace, 0x8030, 2, false);
             Action<int, int> poke = (offset, value) => Program._cpu.Memory.StoreMemoryByte((ushort)(0x8030 + offset), (byte)value);
             Func<int, byte> peek = offset => Program._cpu.Memory.LoadMemoryByte((ushort)(0x8030 + offset));
-            byte[] data = Enumerable.Range(0, 256).Select(i => (byte)(i ^ 0x5A)).ToArray();
+            byte[] data = Enumerable.Range(0, 512).Select(i => (byte)(i ^ (i >> 8) ^ 0x5A)).ToArray();
             try
             {
-                // Sector 5 in LBA form: count, sector, cylinder low and high, LBA bit, command.
-                foreach (int[] register in new[] { new[] { 2, 1 }, new[] { 3, 5 }, new[] { 4, 0 }, new[] { 5, 0 }, new[] { 6, 0x40 }, new[] { 7, 0x30 } })
+                // Sectors 5 and 6 in LBA form: count, sector, cylinder low and high, LBA bit, command.
+                foreach (int[] register in new[] { new[] { 2, 2 }, new[] { 3, 5 }, new[] { 4, 0 }, new[] { 5, 0 }, new[] { 6, 0x40 }, new[] { 7, 0x30 } })
                 {
                     poke(register[0], register[1]);
                 }
@@ -190,18 +190,25 @@ namespace SelbeRen.Tests
                 {
                     poke(0, b);
                 }
-                poke(2, 1);
+                poke(2, 2);
                 poke(7, 0x20);
-                Assert.Equal(data, Enumerable.Range(0, 256).Select(i => peek(0)).ToArray());
+                Assert.Equal(data, Enumerable.Range(0, 512).Select(i => peek(0)).ToArray());
                 peek(7);
                 Assert.Equal(0, peek(7) & 0x89);
+
+                // A count of 0 transfers nothing.
+                poke(2, 0);
+                poke(7, 0x30);
+                poke(0, 0xEE);
+                poke(7, 0x20);
+                peek(0);
             }
             finally
             {
                 Program.m_fpSDCARD[0].Close();
             }
             // The card's stream keeps what it writes until it is closed.
-            Assert.Equal(data, FileBytes(card, 5 * 256, 256));
+            Assert.Equal(data, FileBytes(card, 5 * 256, 512));
         }
 
         [Theory]
@@ -234,6 +241,20 @@ namespace SelbeRen.Tests
             Assert.Null(FD3712.Current.FloppyDriveStream[0]);
             Assert.Equal(Properties.Resources.drive0_open.GetPixel(1, 1), Pixel(GenericPanel, "picDrive0"));
             Assert.Equal(Properties.Resources.drive1_open.GetPixel(1, 1), Pixel(GenericPanel, "picDrive1"));
+        }
+
+        [Fact]
+        public void ImageThatFailedToOpenIsOpenedWhenTheDrivesAreReloaded()
+        {
+            string image = Path.Combine(m_dir, "late.dsk");
+            Directory.CreateDirectory(image);
+            Assert.Single(Answering(DialogResult.OK, () => StartUio(Disks(image, "FLEX"))));
+            Assert.Null(FD3712.Current.FloppyDriveStream[0]);
+
+            Directory.Delete(image);
+            Image("late.dsk", 30 * 256, 2, 10);
+            FD3712.Current.LoadDrives();
+            Assert.NotNull(FD3712.Current.FloppyDriveStream[0]);
         }
 
         [Fact]
