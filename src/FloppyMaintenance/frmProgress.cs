@@ -17,11 +17,11 @@ namespace FloppyMaintenance
         #region Properties
         public int LowerBound {
             get { return m_nLower; }
-            set { m_nLower = value; }
+            set { m_nLower = value; progressBar1.Minimum = value; }
         }
         public int UpperBound {
             get { return m_nUpper; }
-            set { m_nUpper = value; }
+            set { m_nUpper = value; progressBar1.Maximum = value; }
         }
         public int StepValue {
             get { return m_nStep; }
@@ -31,9 +31,8 @@ namespace FloppyMaintenance
             set { labelMessage.Text = value; }
         }
         public int ProgressValue {
-            // progressBar1 keeps its default 0 to 100 range, because LowerBound and UpperBound are
-            // never copied to it. A value outside that range makes ProgressBar throw
-            // ArgumentOutOfRangeException.
+            // LowerBound and UpperBound are progressBar1's range. A value outside that range makes
+            // ProgressBar throw ArgumentOutOfRangeException.
             set { progressBar1.Value = value; }
         }
         #endregion Properties
@@ -50,7 +49,7 @@ namespace FloppyMaintenance
 
         #region Methods
         /// <summary>
-        /// The range is only stored in the fields and the bar is not updated.
+        /// The range is stored in the fields and set on the bar.
         /// </summary>
         public void SetRange(int lowerbound, int upperbound) {
             LowerBound = lowerbound;

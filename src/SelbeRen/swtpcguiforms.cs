@@ -410,6 +410,7 @@ namespace SelbeRen
             set
             {
                 m_nLower = value;
+                this.progressBar1.Minimum = value;
             }
         }
 
@@ -425,6 +426,7 @@ namespace SelbeRen
             set
             {
                 m_nUpper = value;
+                this.progressBar1.Maximum = value;
             }
         }
 
@@ -461,9 +463,9 @@ namespace SelbeRen
         {
             set
             {
-                // The value must lie between progressBar1.Minimum and Maximum, which stay at the
-                // ProgressBar defaults of 0 and 100 here; anything outside that range makes the
-                // ProgressBar throw ArgumentOutOfRangeException.
+                // The value must lie between LowerBound and UpperBound, which are progressBar1's
+                // Minimum and Maximum; anything outside that range makes the ProgressBar throw
+                // ArgumentOutOfRangeException.
                 this.progressBar1.Value = value;
             }
         }
@@ -478,7 +480,7 @@ namespace SelbeRen
             //
             this.InitializeComponent();
 
-            // These fields only hold numbers; the shown code never copies them onto progressBar1.
+            // These match progressBar1's own default range of 0 to 100.
             m_nLower = 0;
             m_nUpper = 100;
             m_nStep = 10;

@@ -128,6 +128,16 @@ namespace SelbeRen.Tests
         }
 
         [Fact]
+        public void ProgressTakesAValueAboveOneHundredWithinTheRangeSet()
+        {
+            using (frmProgress progress = new frmProgress())
+            {
+                progress.SetRange(0, 500);
+                progress.ProgressValue = 300;
+            }
+        }
+
+        [Fact]
         public void HardDriveModelFillsTheGeometryAndANonNumberIsRefused()
         {
             using (frmDialogHardDriveParameters dialog = new frmDialogHardDriveParameters(true))

@@ -55,6 +55,16 @@ namespace SelbeRen.Tests
         }
 
         [Fact]
+        public void ProgressTakesAValueAboveOneHundredWithinTheRangeSet()
+        {
+            using (FloppyMaintenance.frmProgress progress = new FloppyMaintenance.frmProgress())
+            {
+                progress.SetRange(0, 500);
+                progress.ProgressValue = 300;
+            }
+        }
+
+        [Fact]
         public void ParameterDialogReturnsTheEditedPairOrEmptyOnesWhenAdding()
         {
             using (frmAdditionalInitParameterAddEdit edit = new frmAdditionalInitParameterAddEdit("BaudRate", "9600"))
