@@ -329,7 +329,7 @@ namespace SelbeRen
 
             // grpStatic7 (GroupBox)
             grpStatic7 = new GroupBox();
-            grpStatic7.Location = new System.Drawing.Point(292, 51);
+            grpStatic7.Location = new System.Drawing.Point(302, 120);
             grpStatic7.Name = "grpStatic7";
             grpStatic7.Size = new System.Drawing.Size(177, 49);
             grpStatic7.TabIndex = 25;
@@ -422,7 +422,7 @@ namespace SelbeRen
             grpStatic9.Controls.Add(txtEditOutputBufferSize);
             Controls.Add(grpStatic4);
             Controls.Add(grpStatic5);
-            grpStatic9.Controls.Add(grpStatic7);
+            Controls.Add(grpStatic7);
             Controls.Add(grpStatic8);
             Controls.Add(grpStatic9);
 

@@ -127,6 +127,38 @@ namespace SelbeRen.Tests
             File.Delete(image + "b.dsk");
         }
 
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>The control lies wholly inside each of its containers, so nothing clips it.</summary>
+        private static bool Unclipped(Control control)
+        {
+            for (Control c = control; c.Parent != null; c = c.Parent)
+            {
+                if (!c.Parent.ClientRectangle.Contains(c.Bounds))
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        [Fact]
+        public void SerialBoardPortListsShow()
+        {
+            ConfigurationTests.UseConfiguration("<Configuration/>");
+            foreach (Form dialog in new Form[] { new frmDialogConfigMps(), new frmDialogConfig8274() })
+            {
+                using (dialog)
+                {
+                    dialog.Show();
+                    Assert.True(Unclipped(Field<ComboBox>(dialog, "cboComboComPort")), dialog.Name);
+                }
+            }
+        }
+
         [Fact]
         public void ProgressTakesAValueAboveOneHundredWithinTheRangeSet()
         {
