@@ -40,8 +40,8 @@ namespace SelbeRen
 		private RadioButton rdoRadio6809;
 		private RadioButton rdoRadio68hc11;
 		/// <summary>
-		/// The digit suffix is the drive number, matching the row labels 0 to 3. All twelve format
-		/// buttons share the single group box grpStatic9.
+		/// The digit suffix is the drive number, matching the row labels 0 to 3. Each drive's three
+		/// format buttons sit in that drive's panel, so each drive keeps a format of its own.
 		/// </summary>
 		private RadioButton rdoRadioFlex0;
 		private RadioButton rdoRadioOs90;
@@ -55,6 +55,10 @@ namespace SelbeRen
 		private RadioButton rdoRadioFlex3;
 		private RadioButton rdoRadioOs93;
 		private RadioButton rdoRadioUniflex3;
+		private Panel pnlDrive0;
+		private Panel pnlDrive1;
+		private Panel pnlDrive2;
+		private Panel pnlDrive3;
 		private CheckBox chkCheckPromptForUnload;
 		private ListView lstviewListAvailableBoards;
 		private Button btnButtonAddBoard;
@@ -160,6 +164,10 @@ namespace SelbeRen
             this.grpStatic7 = new System.Windows.Forms.GroupBox();
             this.grpStatic8 = new System.Windows.Forms.GroupBox();
             this.grpStatic9 = new System.Windows.Forms.GroupBox();
+            this.pnlDrive0 = new System.Windows.Forms.Panel();
+            this.pnlDrive1 = new System.Windows.Forms.Panel();
+            this.pnlDrive2 = new System.Windows.Forms.Panel();
+            this.pnlDrive3 = new System.Windows.Forms.Panel();
             this.lblStatic10 = new System.Windows.Forms.Label();
             this.lblStatic11 = new System.Windows.Forms.Label();
             this.lblStatic12 = new System.Windows.Forms.Label();
@@ -319,7 +327,7 @@ namespace SelbeRen
             // 
             // rdoRadioFlex0
             // 
-            this.rdoRadioFlex0.Location = new System.Drawing.Point(36, 17);
+            this.rdoRadioFlex0.Location = new System.Drawing.Point(0, 1);
             this.rdoRadioFlex0.Name = "rdoRadioFlex0";
             this.rdoRadioFlex0.Size = new System.Drawing.Size(56, 17);
             this.rdoRadioFlex0.TabIndex = 18;
@@ -328,7 +336,7 @@ namespace SelbeRen
             // 
             // rdoRadioOs90
             // 
-            this.rdoRadioOs90.Location = new System.Drawing.Point(93, 17);
+            this.rdoRadioOs90.Location = new System.Drawing.Point(57, 1);
             this.rdoRadioOs90.Name = "rdoRadioOs90";
             this.rdoRadioOs90.Size = new System.Drawing.Size(51, 17);
             this.rdoRadioOs90.TabIndex = 19;
@@ -337,7 +345,7 @@ namespace SelbeRen
             // 
             // rdoRadioUniflex0
             // 
-            this.rdoRadioUniflex0.Location = new System.Drawing.Point(144, 16);
+            this.rdoRadioUniflex0.Location = new System.Drawing.Point(108, 0);
             this.rdoRadioUniflex0.Name = "rdoRadioUniflex0";
             this.rdoRadioUniflex0.Size = new System.Drawing.Size(72, 17);
             this.rdoRadioUniflex0.TabIndex = 20;
@@ -346,7 +354,7 @@ namespace SelbeRen
             // 
             // rdoRadioFlex1
             // 
-            this.rdoRadioFlex1.Location = new System.Drawing.Point(36, 45);
+            this.rdoRadioFlex1.Location = new System.Drawing.Point(0, 0);
             this.rdoRadioFlex1.Name = "rdoRadioFlex1";
             this.rdoRadioFlex1.Size = new System.Drawing.Size(56, 17);
             this.rdoRadioFlex1.TabIndex = 21;
@@ -355,7 +363,7 @@ namespace SelbeRen
             // 
             // rdoRadioOs91
             // 
-            this.rdoRadioOs91.Location = new System.Drawing.Point(93, 45);
+            this.rdoRadioOs91.Location = new System.Drawing.Point(57, 0);
             this.rdoRadioOs91.Name = "rdoRadioOs91";
             this.rdoRadioOs91.Size = new System.Drawing.Size(51, 17);
             this.rdoRadioOs91.TabIndex = 22;
@@ -364,7 +372,7 @@ namespace SelbeRen
             // 
             // rdoRadioUniflex1
             // 
-            this.rdoRadioUniflex1.Location = new System.Drawing.Point(144, 45);
+            this.rdoRadioUniflex1.Location = new System.Drawing.Point(108, 0);
             this.rdoRadioUniflex1.Name = "rdoRadioUniflex1";
             this.rdoRadioUniflex1.Size = new System.Drawing.Size(72, 17);
             this.rdoRadioUniflex1.TabIndex = 23;
@@ -373,7 +381,7 @@ namespace SelbeRen
             // 
             // rdoRadioFlex2
             // 
-            this.rdoRadioFlex2.Location = new System.Drawing.Point(36, 72);
+            this.rdoRadioFlex2.Location = new System.Drawing.Point(0, 2);
             this.rdoRadioFlex2.Name = "rdoRadioFlex2";
             this.rdoRadioFlex2.Size = new System.Drawing.Size(56, 17);
             this.rdoRadioFlex2.TabIndex = 24;
@@ -382,7 +390,7 @@ namespace SelbeRen
             // 
             // rdoRadioOs92
             // 
-            this.rdoRadioOs92.Location = new System.Drawing.Point(93, 72);
+            this.rdoRadioOs92.Location = new System.Drawing.Point(57, 2);
             this.rdoRadioOs92.Name = "rdoRadioOs92";
             this.rdoRadioOs92.Size = new System.Drawing.Size(51, 17);
             this.rdoRadioOs92.TabIndex = 25;
@@ -391,7 +399,7 @@ namespace SelbeRen
             // 
             // rdoRadioUniflex2
             // 
-            this.rdoRadioUniflex2.Location = new System.Drawing.Point(144, 70);
+            this.rdoRadioUniflex2.Location = new System.Drawing.Point(108, 0);
             this.rdoRadioUniflex2.Name = "rdoRadioUniflex2";
             this.rdoRadioUniflex2.Size = new System.Drawing.Size(72, 17);
             this.rdoRadioUniflex2.TabIndex = 26;
@@ -400,7 +408,7 @@ namespace SelbeRen
             // 
             // rdoRadioFlex3
             // 
-            this.rdoRadioFlex3.Location = new System.Drawing.Point(36, 99);
+            this.rdoRadioFlex3.Location = new System.Drawing.Point(0, 2);
             this.rdoRadioFlex3.Name = "rdoRadioFlex3";
             this.rdoRadioFlex3.Size = new System.Drawing.Size(56, 17);
             this.rdoRadioFlex3.TabIndex = 27;
@@ -409,7 +417,7 @@ namespace SelbeRen
             // 
             // rdoRadioOs93
             // 
-            this.rdoRadioOs93.Location = new System.Drawing.Point(93, 99);
+            this.rdoRadioOs93.Location = new System.Drawing.Point(57, 2);
             this.rdoRadioOs93.Name = "rdoRadioOs93";
             this.rdoRadioOs93.Size = new System.Drawing.Size(51, 17);
             this.rdoRadioOs93.TabIndex = 28;
@@ -418,7 +426,7 @@ namespace SelbeRen
             // 
             // rdoRadioUniflex3
             // 
-            this.rdoRadioUniflex3.Location = new System.Drawing.Point(144, 97);
+            this.rdoRadioUniflex3.Location = new System.Drawing.Point(108, 0);
             this.rdoRadioUniflex3.Name = "rdoRadioUniflex3";
             this.rdoRadioUniflex3.Size = new System.Drawing.Size(72, 17);
             this.rdoRadioUniflex3.TabIndex = 29;
@@ -632,18 +640,22 @@ namespace SelbeRen
             // 
             // grpStatic9
             // 
-            this.grpStatic9.Controls.Add(this.rdoRadioFlex0);
-            this.grpStatic9.Controls.Add(this.rdoRadioOs90);
-            this.grpStatic9.Controls.Add(this.rdoRadioUniflex0);
-            this.grpStatic9.Controls.Add(this.rdoRadioFlex1);
-            this.grpStatic9.Controls.Add(this.rdoRadioOs91);
-            this.grpStatic9.Controls.Add(this.rdoRadioUniflex1);
-            this.grpStatic9.Controls.Add(this.rdoRadioFlex2);
-            this.grpStatic9.Controls.Add(this.rdoRadioOs92);
-            this.grpStatic9.Controls.Add(this.rdoRadioUniflex2);
-            this.grpStatic9.Controls.Add(this.rdoRadioFlex3);
-            this.grpStatic9.Controls.Add(this.rdoRadioOs93);
-            this.grpStatic9.Controls.Add(this.rdoRadioUniflex3);
+            this.pnlDrive0.Controls.Add(this.rdoRadioFlex0);
+            this.pnlDrive0.Controls.Add(this.rdoRadioOs90);
+            this.pnlDrive0.Controls.Add(this.rdoRadioUniflex0);
+            this.pnlDrive1.Controls.Add(this.rdoRadioFlex1);
+            this.pnlDrive1.Controls.Add(this.rdoRadioOs91);
+            this.pnlDrive1.Controls.Add(this.rdoRadioUniflex1);
+            this.pnlDrive2.Controls.Add(this.rdoRadioFlex2);
+            this.pnlDrive2.Controls.Add(this.rdoRadioOs92);
+            this.pnlDrive2.Controls.Add(this.rdoRadioUniflex2);
+            this.pnlDrive3.Controls.Add(this.rdoRadioFlex3);
+            this.pnlDrive3.Controls.Add(this.rdoRadioOs93);
+            this.pnlDrive3.Controls.Add(this.rdoRadioUniflex3);
+            this.grpStatic9.Controls.Add(this.pnlDrive0);
+            this.grpStatic9.Controls.Add(this.pnlDrive1);
+            this.grpStatic9.Controls.Add(this.pnlDrive2);
+            this.grpStatic9.Controls.Add(this.pnlDrive3);
             this.grpStatic9.Controls.Add(this.chkCheckPromptForUnload);
             this.grpStatic9.Controls.Add(this.lblStatic10);
             this.grpStatic9.Controls.Add(this.lblStatic11);
@@ -655,6 +667,25 @@ namespace SelbeRen
             this.grpStatic9.TabIndex = 50;
             this.grpStatic9.TabStop = false;
             this.grpStatic9.Text = "Disk Format";
+            // 
+            // pnlDrive0 to pnlDrive3: one panel for each drive's row of format buttons
+            // 
+            this.pnlDrive0.Location = new System.Drawing.Point(36, 16);
+            this.pnlDrive0.Name = "pnlDrive0";
+            this.pnlDrive0.Size = new System.Drawing.Size(180, 19);
+            this.pnlDrive0.TabIndex = 18;
+            this.pnlDrive1.Location = new System.Drawing.Point(36, 45);
+            this.pnlDrive1.Name = "pnlDrive1";
+            this.pnlDrive1.Size = new System.Drawing.Size(180, 19);
+            this.pnlDrive1.TabIndex = 21;
+            this.pnlDrive2.Location = new System.Drawing.Point(36, 70);
+            this.pnlDrive2.Name = "pnlDrive2";
+            this.pnlDrive2.Size = new System.Drawing.Size(180, 19);
+            this.pnlDrive2.TabIndex = 24;
+            this.pnlDrive3.Location = new System.Drawing.Point(36, 97);
+            this.pnlDrive3.Name = "pnlDrive3";
+            this.pnlDrive3.Size = new System.Drawing.Size(180, 19);
+            this.pnlDrive3.TabIndex = 27;
             // 
             // lblStatic10
             // 

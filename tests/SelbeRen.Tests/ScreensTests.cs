@@ -146,7 +146,7 @@ namespace SelbeRen.Tests
         }
 
         [Fact]
-        public void SerialBoardPortListsShow()
+        public void SerialBoardPortListsShowAndOptionsKeepAFormatForEachDrive()
         {
             ConfigurationTests.UseConfiguration("<Configuration/>");
             foreach (Form dialog in new Form[] { new frmDialogConfigMps(), new frmDialogConfig8274() })
@@ -156,6 +156,17 @@ namespace SelbeRen.Tests
                     dialog.Show();
                     Assert.True(Unclipped(Field<ComboBox>(dialog, "cboComboComPort")), dialog.Name);
                 }
+            }
+
+            using (frmDialogOptions options = new frmDialogOptions())
+            {
+                options.Show();
+                Field<RadioButton>(options, "rdoRadioFlex0").PerformClick();
+                Field<RadioButton>(options, "rdoRadioOs91").PerformClick();
+                Field<RadioButton>(options, "rdoRadioUniflex1").PerformClick();
+                Assert.True(Field<RadioButton>(options, "rdoRadioFlex0").Checked);
+                Assert.False(Field<RadioButton>(options, "rdoRadioOs91").Checked);
+                Assert.True(Field<RadioButton>(options, "rdoRadioUniflex1").Checked);
             }
         }
 
