@@ -261,9 +261,10 @@ namespace SelbeRen
 		}
 		private void btnButtonAddExclusionRange_Click(object sender, EventArgs e)
 		{
-			// 0xFFFF marks that no start was given. Nothing is added unless the start box sets it.
+			// Nothing is added unless the start box holds a hex address, and a filled end box too.
 			ushort start = 0xffff;
 			ushort end = 0xffff;
+			bool valid = false;
 			if (this.txtEditStartOfRange.Text.Length > 0)
 			{
 				start = 0;
@@ -272,14 +273,15 @@ namespace SelbeRen
 					// A start alone, e.g. "C000", gives "C000-C000". A filled end box replaces the
 					// end.
 					end = start; // can always change later
+					valid = true;
 				}
 			}
 			if (this.txtEditEndOfRange.Text.Length > 0) // overrides potentially previosu start
 			{
 				end = 0;
-				ushort.TryParse(this.txtEditEndOfRange.Text, System.Globalization.NumberStyles.HexNumber, null, out end);
+				valid &= ushort.TryParse(this.txtEditEndOfRange.Text, System.Globalization.NumberStyles.HexNumber, null, out end);
 			}
-			if (start != 0xffff)
+			if (valid)
 			{
 				this.lstboxListExcludedRanges.Items.Add(start.ToString("X4") + "-" + end.ToString("X4"));
 

@@ -171,6 +171,22 @@ namespace SelbeRen.Tests
         }
 
         [Fact]
+        public void ExcludeFromSingleStepAddsNoRangeForAStartThatIsNotHex()
+        {
+            ConfigurationTests.UseConfiguration("<Configuration/>");
+            using (frmDialogExcludeFromSingleStep dialog = new frmDialogExcludeFromSingleStep())
+            {
+                dialog.Show();
+                ListBox ranges = Field<ListBox>(dialog, "lstboxListExcludedRanges");
+                Field<TextBox>(dialog, "txtEditStartOfRange").Text = "C0";
+                Field<Button>(dialog, "btnButtonAddBreakpoint").PerformClick();
+                Field<TextBox>(dialog, "txtEditStartOfRange").Text = "ZZ";
+                Field<Button>(dialog, "btnButtonAddBreakpoint").PerformClick();
+                Assert.Equal(new[] { "00C0-00C0" }, ranges.Items.Cast<string>());
+            }
+        }
+
+        [Fact]
         public void ProgressTakesAValueAboveOneHundredWithinTheRangeSet()
         {
             using (frmProgress progress = new frmProgress())
