@@ -248,7 +248,11 @@ namespace SelbeRen
 
             nOffset = atox(strOffset);
 
-            if (File.Exists(strFileToLoad))
+            if ((Program._cpu == null) || (!Program._cpu.Running))
+            {
+                MessageBox.Show("The emulator must be emulating otherwise there is no memory space to load.");
+            }
+            else if (File.Exists(strFileToLoad))
             {
 
                 StreamReader sw = null;

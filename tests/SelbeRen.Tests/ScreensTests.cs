@@ -186,6 +186,45 @@ namespace SelbeRen.Tests
             }
         }
 
+        /// <summary>
+        /// With no machine, OK with a typed path says there is no memory to load, as Browse does.
+        /// </summary>
+        [Fact]
+        public void LoadS1WithNoMachineRefusesATypedPath()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "S1050100B6F0A3\n");
+            Cpu cpu = Program._cpu;
+            Program._cpu = null;
+            try
+            {
+                using (frmDialogLoadS1File dialog = new frmDialogLoadS1File())
+                using (Timer timer = new Timer { Interval = 200 })
+                {
+                    dialog.Show();
+                    List<Form> openBefore = Application.OpenForms.Cast<Form>().ToList();
+                    List<Form> messages = new List<Form>();
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form form in Application.OpenForms.Cast<Form>().Except(openBefore).ToList())
+                        {
+                            messages.Add(form);
+                            form.Close();
+                        }
+                    };
+                    timer.Start();
+                    dialog.Controls["textBoxFileToLoad"].Text = file;
+                    ((Button)dialog.Controls["buttonOK"]).PerformClick();
+                    Assert.Single(messages);
+                }
+                File.Delete(file);
+            }
+            finally
+            {
+                Program._cpu = cpu;
+            }
+        }
+
         [Fact]
         public void ProgressTakesAValueAboveOneHundredWithinTheRangeSet()
         {
