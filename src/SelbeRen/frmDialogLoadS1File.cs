@@ -74,7 +74,7 @@ namespace SelbeRen
 
             StreamReader sw = null;
             sw = new StreamReader(File.Open(strFileToLoad, FileMode.Open, FileAccess.Read, FileShare.None));
-            if (sw != null)
+            using (sw)
             {
                 string strLine;
 
@@ -182,7 +182,7 @@ namespace SelbeRen
 
             BinaryReader sw = null;
             sw = new BinaryReader(File.Open(strFileToLoad, FileMode.Open, FileAccess.Read, FileShare.None));
-            if (sw != null)
+            using (sw)
             {
                 int nStreamLength = (int)sw.BaseStream.Length;
                 int nbyte;
