@@ -346,7 +346,7 @@ namespace SelbeRen {
             textBoxMessage.Select(0, 0);
             // The text box has TabIndex 0, so focus is moved here to keep the caret out of the
             // help text.
-            buttonCopyToClipboard.Focus();
+            ActiveControl = buttonCopyToClipboard;
         }
 		private void buttonCopyToClipboard_Click(object sender, EventArgs e)
 		{
