@@ -215,9 +215,9 @@ namespace SelbeRen
             }
            
             OpenFileDialog ofd = new OpenFileDialog();
-            // This joins the relative directory back onto dataDir to rebuild the start folder that
-            // the line above stripped.
-            ofd.InitialDirectory = Program.dataDir + newPath;
+            // This joins a relative directory back onto dataDir to rebuild the start folder that
+            // the browse below stripped; a full path outside dataDir is kept as it is.
+            ofd.InitialDirectory = System.IO.Path.Combine(Program.dataDir, newPath);
             ofd.FileName = System.IO.Path.GetFileName(this.txtEditPath.Text);
             if (ofd.ShowDialog() == DialogResult.OK)
             {
@@ -227,6 +227,7 @@ namespace SelbeRen
                 this.txtEditPath.Text = ofd.FileName.Replace(Program.dataDir, "");
                 imagePath = txtEditPath.Text;
             }
+            ofd.Dispose();
         }
 
         private void frmDialogHardDriveParameters_FormClosing(object sender, FormClosingEventArgs e)
