@@ -154,7 +154,7 @@ namespace SelbeRen
             System.IO.FileStream fsxml = System.IO.File.OpenRead(Program.configFileName);
             reader = System.Xml.XmlReader.Create(fsxml);
             System.Xml.XmlDocument cfgDoc2 = null;
-            if (reader != null)
+            using (fsxml)
             {
                 System.Xml.XmlDocument cfgDoc = new System.Xml.XmlDocument();
                 if (cfgDoc != null)

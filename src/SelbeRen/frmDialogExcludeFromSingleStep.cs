@@ -220,7 +220,7 @@ namespace SelbeRen
 			FileStream fs = File.OpenRead(Program.configFileName);
 			XmlReader xwr = XmlReader.Create(fs);
 			XmlDocument savedconfigdoc = null;
-			if (xwr != null)
+			using (fs)
 			{
 				XmlDocument configDoc = new XmlDocument();
 				if (configDoc != null)

@@ -362,7 +362,7 @@ namespace SelbeRen
 			XmlReader xmlr = XmlReader.Create(fs);
 			XmlDocument xmlDoc = null;
 
-			if (xmlr != null)
+			using (fs)
 			{
 				xmlDoc = new XmlDocument();
 				if (xmlDoc != null)
@@ -415,7 +415,7 @@ namespace SelbeRen
 				// for reading.
 				xmlDoc.Save(Program.configFileName);
 
-			} // end reader != null
+			} // end using (fs)
 		}
 
 		/// <summary>
