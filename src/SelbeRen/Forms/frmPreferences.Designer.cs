@@ -444,6 +444,7 @@ namespace SelbeRen.Forms
             {
                 this.textBoxDMAF2LogFile.Text = dlg.FileName;
             }
+            dlg.Dispose();
         }
 
         private void buttonBrowseDMAF3LogFile_Click(object sender, EventArgs e)
@@ -453,6 +454,7 @@ namespace SelbeRen.Forms
             {
                 this.textBoxDMAF3LogFile.Text = dlg.FileName;
             }
+            dlg.Dispose();
         }
 
         private void buttonBrowseFD2LogFile_Click(object sender, EventArgs e)
@@ -462,6 +464,7 @@ namespace SelbeRen.Forms
             {
                 this.textBoxFD2LogFile.Text = dlg.FileName;
             }
+            dlg.Dispose();
         }
 
         private void buttonBrowseDefaultPath_Click(object sender, EventArgs e)
@@ -476,6 +479,7 @@ namespace SelbeRen.Forms
                 string folderPath = Path.GetDirectoryName(dlg.FileName);
                 this.textBoxDefaultPath.Text = String.Format("{0}/", folderPath).Replace("\\", "/");
             }
+            dlg.Dispose();
 
         }
     }
