@@ -301,6 +301,13 @@ namespace SelbeRen.Forms
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
+            int number;
+            if ((this.textBoxConsoleBufferOutputSize.Text.Length > 0 && !Int32.TryParse(this.textBoxConsoleBufferOutputSize.Text, out number))
+                || (this.textBoxConsoleFontSize.Text.Length > 0 && !Int32.TryParse(this.textBoxConsoleFontSize.Text, out number)))
+            {
+                MessageBox.Show("The console buffer output size and the font size must be whole numbers.");
+                return;
+            }
             bool okToClose = true;
             if(this.checkBoxEnableDMAF2ActivityLog.Checked && this.textBoxDMAF2LogFile.Text.Length == 0)
             {
