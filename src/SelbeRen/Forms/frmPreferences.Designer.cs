@@ -328,20 +328,27 @@ namespace SelbeRen.Forms
                 try
                 {
                     Microsoft.Win32.RegistryKey key;
+                    Microsoft.Win32.RegistryKey parent;
 
                     key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software", true);
                     try
                     {
-                        key.CreateSubKey("TorteNix", true);
+                        key.CreateSubKey("TorteNix", true).Close();
                         try
                         {
+                            parent = key;
                             key = key.OpenSubKey("TorteNix", true);
+                            parent.Close();
                             try
                             {
+                                parent = key;
                                 key = key.CreateSubKey("SelbeRen", true);
+                                parent.Close();
                                 try
                                 {
+                                    parent = key;
                                     key = key.CreateSubKey("Preferences", true);
+                                    parent.Close();
 
                                     try
                                     {
@@ -385,6 +392,7 @@ namespace SelbeRen.Forms
                                                 Program.fontSize = value;
                                             }
                                         }
+                                        key.Close();
 
                                     }
                                     catch (Exception ex2)
