@@ -74,7 +74,7 @@ namespace SelbeRen
 
             StreamReader sw = null;
             sw = new StreamReader(File.Open(strFileToLoad, FileMode.Open, FileAccess.Read, FileShare.None));
-            if (sw != null)
+            using (sw)
             {
                 string strLine;
 
@@ -182,7 +182,7 @@ namespace SelbeRen
 
             BinaryReader sw = null;
             sw = new BinaryReader(File.Open(strFileToLoad, FileMode.Open, FileAccess.Read, FileShare.None));
-            if (sw != null)
+            using (sw)
             {
                 int nStreamLength = (int)sw.BaseStream.Length;
                 int nbyte;
@@ -248,7 +248,11 @@ namespace SelbeRen
 
             nOffset = atox(strOffset);
 
-            if (File.Exists(strFileToLoad))
+            if ((Program._cpu == null) || (!Program._cpu.Running))
+            {
+                MessageBox.Show("The emulator must be emulating otherwise there is no memory space to load.");
+            }
+            else if (File.Exists(strFileToLoad))
             {
 
                 StreamReader sw = null;

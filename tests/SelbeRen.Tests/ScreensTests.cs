@@ -127,6 +127,114 @@ namespace SelbeRen.Tests
             File.Delete(image + "b.dsk");
         }
 
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>The control lies wholly inside each of its containers, so nothing clips it.</summary>
+        private static bool Unclipped(Control control)
+        {
+            for (Control c = control; c.Parent != null; c = c.Parent)
+            {
+                if (!c.Parent.ClientRectangle.Contains(c.Bounds))
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        [Fact]
+        public void SerialBoardPortListsShowAndOptionsKeepAFormatForEachDrive()
+        {
+            ConfigurationTests.UseConfiguration("<Configuration/>");
+            foreach (Form dialog in new Form[] { new frmDialogConfigMps(), new frmDialogConfig8274() })
+            {
+                using (dialog)
+                {
+                    dialog.Show();
+                    Assert.True(Unclipped(Field<ComboBox>(dialog, "cboComboComPort")), dialog.Name);
+                }
+            }
+
+            using (frmDialogOptions options = new frmDialogOptions())
+            {
+                options.Show();
+                Field<RadioButton>(options, "rdoRadioFlex0").PerformClick();
+                Field<RadioButton>(options, "rdoRadioOs91").PerformClick();
+                Field<RadioButton>(options, "rdoRadioUniflex1").PerformClick();
+                Assert.True(Field<RadioButton>(options, "rdoRadioFlex0").Checked);
+                Assert.False(Field<RadioButton>(options, "rdoRadioOs91").Checked);
+                Assert.True(Field<RadioButton>(options, "rdoRadioUniflex1").Checked);
+            }
+        }
+
+        [Fact]
+        public void ExcludeFromSingleStepAddsNoRangeForAStartThatIsNotHex()
+        {
+            ConfigurationTests.UseConfiguration("<Configuration/>");
+            using (frmDialogExcludeFromSingleStep dialog = new frmDialogExcludeFromSingleStep())
+            {
+                dialog.Show();
+                ListBox ranges = Field<ListBox>(dialog, "lstboxListExcludedRanges");
+                Field<TextBox>(dialog, "txtEditStartOfRange").Text = "C0";
+                Field<Button>(dialog, "btnButtonAddBreakpoint").PerformClick();
+                Field<TextBox>(dialog, "txtEditStartOfRange").Text = "ZZ";
+                Field<Button>(dialog, "btnButtonAddBreakpoint").PerformClick();
+                Assert.Equal(new[] { "00C0-00C0" }, ranges.Items.Cast<string>());
+            }
+        }
+
+        /// <summary>
+        /// With no machine, OK with a typed path says there is no memory to load, as Browse does.
+        /// </summary>
+        [Fact]
+        public void LoadS1WithNoMachineRefusesATypedPath()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "S1050100B6F0A3\n");
+            Cpu cpu = Program._cpu;
+            Program._cpu = null;
+            try
+            {
+                using (frmDialogLoadS1File dialog = new frmDialogLoadS1File())
+                using (Timer timer = new Timer { Interval = 200 })
+                {
+                    dialog.Show();
+                    List<Form> openBefore = Application.OpenForms.Cast<Form>().ToList();
+                    List<Form> messages = new List<Form>();
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form form in Application.OpenForms.Cast<Form>().Except(openBefore).ToList())
+                        {
+                            messages.Add(form);
+                            form.Close();
+                        }
+                    };
+                    timer.Start();
+                    dialog.Controls["textBoxFileToLoad"].Text = file;
+                    ((Button)dialog.Controls["buttonOK"]).PerformClick();
+                    Assert.Single(messages);
+                }
+                File.Delete(file);
+            }
+            finally
+            {
+                Program._cpu = cpu;
+            }
+        }
+
+        [Fact]
+        public void ProgressTakesAValueAboveOneHundredWithinTheRangeSet()
+        {
+            using (frmProgress progress = new frmProgress())
+            {
+                progress.SetRange(0, 500);
+                progress.ProgressValue = 300;
+            }
+        }
+
         [Fact]
         public void HardDriveModelFillsTheGeometryAndANonNumberIsRefused()
         {

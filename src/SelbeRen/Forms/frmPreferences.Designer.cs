@@ -301,6 +301,13 @@ namespace SelbeRen.Forms
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
+            int number;
+            if ((this.textBoxConsoleBufferOutputSize.Text.Length > 0 && !Int32.TryParse(this.textBoxConsoleBufferOutputSize.Text, out number))
+                || (this.textBoxConsoleFontSize.Text.Length > 0 && !Int32.TryParse(this.textBoxConsoleFontSize.Text, out number)))
+            {
+                MessageBox.Show("The console buffer output size and the font size must be whole numbers.");
+                return;
+            }
             bool okToClose = true;
             if(this.checkBoxEnableDMAF2ActivityLog.Checked && this.textBoxDMAF2LogFile.Text.Length == 0)
             {
@@ -321,20 +328,27 @@ namespace SelbeRen.Forms
                 try
                 {
                     Microsoft.Win32.RegistryKey key;
+                    Microsoft.Win32.RegistryKey parent;
 
                     key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software", true);
                     try
                     {
-                        key.CreateSubKey("TorteNix", true);
+                        key.CreateSubKey("TorteNix", true).Close();
                         try
                         {
+                            parent = key;
                             key = key.OpenSubKey("TorteNix", true);
+                            parent.Close();
                             try
                             {
+                                parent = key;
                                 key = key.CreateSubKey("SelbeRen", true);
+                                parent.Close();
                                 try
                                 {
+                                    parent = key;
                                     key = key.CreateSubKey("Preferences", true);
+                                    parent.Close();
 
                                     try
                                     {
@@ -378,6 +392,7 @@ namespace SelbeRen.Forms
                                                 Program.fontSize = value;
                                             }
                                         }
+                                        key.Close();
 
                                     }
                                     catch (Exception ex2)
@@ -444,6 +459,7 @@ namespace SelbeRen.Forms
             {
                 this.textBoxDMAF2LogFile.Text = dlg.FileName;
             }
+            dlg.Dispose();
         }
 
         private void buttonBrowseDMAF3LogFile_Click(object sender, EventArgs e)
@@ -453,6 +469,7 @@ namespace SelbeRen.Forms
             {
                 this.textBoxDMAF3LogFile.Text = dlg.FileName;
             }
+            dlg.Dispose();
         }
 
         private void buttonBrowseFD2LogFile_Click(object sender, EventArgs e)
@@ -462,6 +479,7 @@ namespace SelbeRen.Forms
             {
                 this.textBoxFD2LogFile.Text = dlg.FileName;
             }
+            dlg.Dispose();
         }
 
         private void buttonBrowseDefaultPath_Click(object sender, EventArgs e)
@@ -476,6 +494,7 @@ namespace SelbeRen.Forms
                 string folderPath = Path.GetDirectoryName(dlg.FileName);
                 this.textBoxDefaultPath.Text = String.Format("{0}/", folderPath).Replace("\\", "/");
             }
+            dlg.Dispose();
 
         }
     }
