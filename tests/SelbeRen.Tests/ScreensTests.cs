@@ -199,23 +199,10 @@ namespace SelbeRen.Tests
             try
             {
                 using (frmDialogLoadS1File dialog = new frmDialogLoadS1File())
-                using (Timer timer = new Timer { Interval = 200 })
                 {
                     dialog.Show();
-                    List<Form> openBefore = Application.OpenForms.Cast<Form>().ToList();
-                    List<Form> messages = new List<Form>();
-                    timer.Tick += (s, e) =>
-                    {
-                        foreach (Form form in Application.OpenForms.Cast<Form>().Except(openBefore).ToList())
-                        {
-                            messages.Add(form);
-                            form.Close();
-                        }
-                    };
-                    timer.Start();
                     dialog.Controls["textBoxFileToLoad"].Text = file;
-                    ((Button)dialog.Controls["buttonOK"]).PerformClick();
-                    Assert.Single(messages);
+                    Assert.Single(FloppyTests.Answering(DialogResult.OK, () => ((Button)dialog.Controls["buttonOK"]).PerformClick()));
                 }
                 File.Delete(file);
             }
