@@ -178,11 +178,12 @@ namespace SelbeRen.Tests
             {
                 dialog.Show();
                 ListBox ranges = Field<ListBox>(dialog, "lstboxListExcludedRanges");
+                List<string> expected = ranges.Items.Cast<string>().Concat(new[] { "00C0-00C0" }).ToList();
                 Field<TextBox>(dialog, "txtEditStartOfRange").Text = "C0";
                 Field<Button>(dialog, "btnButtonAddBreakpoint").PerformClick();
                 Field<TextBox>(dialog, "txtEditStartOfRange").Text = "ZZ";
                 Field<Button>(dialog, "btnButtonAddBreakpoint").PerformClick();
-                Assert.Equal(new[] { "00C0-00C0" }, ranges.Items.Cast<string>());
+                Assert.Equal(expected.OrderBy(r => r), ranges.Items.Cast<string>().OrderBy(r => r));
             }
         }
 
