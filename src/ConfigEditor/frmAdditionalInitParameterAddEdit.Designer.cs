@@ -19,7 +19,7 @@ namespace ConfigEditor
         private Label labelParameterValue;
         private TextBox textBoxName;
         private TextBox textBoxValue;
-        private TextBox textBoxIntructions;
+        private TextBox textBoxInstructions;
 
         public frmAdditionalInitParameterAddEdit(string _name=null, string _value=null )
         {
@@ -51,7 +51,7 @@ namespace ConfigEditor
             this.labelParameterValue = new System.Windows.Forms.Label();
             this.textBoxName = new System.Windows.Forms.TextBox();
             this.textBoxValue = new System.Windows.Forms.TextBox();
-            this.textBoxIntructions = new System.Windows.Forms.TextBox();
+            this.textBoxInstructions = new System.Windows.Forms.TextBox();
             this.SuspendLayout();
             // 
             // buttonOK
@@ -107,16 +107,16 @@ namespace ConfigEditor
             this.textBoxValue.Size = new System.Drawing.Size(243, 20);
             this.textBoxValue.TabIndex = 1;
             // 
-            // textBoxIntructions
+            // textBoxInstructions
             // 
-            this.textBoxIntructions.BackColor = System.Drawing.SystemColors.Control;
-            this.textBoxIntructions.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.textBoxIntructions.Location = new System.Drawing.Point(16, 83);
-            this.textBoxIntructions.Multiline = true;
-            this.textBoxIntructions.Name = "textBoxIntructions";
-            this.textBoxIntructions.Size = new System.Drawing.Size(389, 48);
-            this.textBoxIntructions.TabIndex = 6;
-            this.textBoxIntructions.Text = "The Name must be what the DLL is expectiing for this parameter. The value will be" +
+            this.textBoxInstructions.BackColor = System.Drawing.SystemColors.Control;
+            this.textBoxInstructions.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.textBoxInstructions.Location = new System.Drawing.Point(16, 83);
+            this.textBoxInstructions.Multiline = true;
+            this.textBoxInstructions.Name = "textBoxInstructions";
+            this.textBoxInstructions.Size = new System.Drawing.Size(389, 48);
+            this.textBoxInstructions.TabIndex = 6;
+            this.textBoxInstructions.Text = "The Name must be what the DLL is expectiing for this parameter. The value will be" +
     " passed as a string and the DLL must convert it to the proper data type.";
             // 
             // frmAdditionalInitParameterAddEdit
@@ -126,7 +126,7 @@ namespace ConfigEditor
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.buttonCancel;
             this.ClientSize = new System.Drawing.Size(426, 143);
-            this.Controls.Add(this.textBoxIntructions);
+            this.Controls.Add(this.textBoxInstructions);
             this.Controls.Add(this.textBoxValue);
             this.Controls.Add(this.textBoxName);
             this.Controls.Add(this.labelParameterValue);
