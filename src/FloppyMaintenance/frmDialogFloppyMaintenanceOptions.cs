@@ -215,8 +215,7 @@ namespace FloppyMaintenance
 			folderBrowser.ShowNewFolderButton = true;
 			folderBrowser.RootFolder = Environment.SpecialFolder.MyComputer;
 
-			DialogResult nFolderBrowserResult = folderBrowser.ShowDialog();
-			if (nFolderBrowserResult == DialogResult.OK)
+			if (folderBrowser.ShowDialog() == DialogResult.OK)
 			{
 				textBoxExportDirectoryOverride.Text = folderBrowser.SelectedPath;
 			}
@@ -230,8 +229,7 @@ namespace FloppyMaintenance
 			folderBrowser.ShowNewFolderButton = true;
 			folderBrowser.RootFolder = Environment.SpecialFolder.MyComputer;
 
-			DialogResult nFolderBrowserResult = folderBrowser.ShowDialog();
-			if (nFolderBrowserResult == DialogResult.OK)
+			if (folderBrowser.ShowDialog() == DialogResult.OK)
 			{
 				textBoxImportDirectoryOverride.Text = folderBrowser.SelectedPath;
 			}
