@@ -61,7 +61,7 @@ namespace FloppyMaintenance
 		private TextBox textBoxLogOS9FileWriteLocation;
 		private CheckBox checkBoxLogOS9FileWrites;
 		private GroupBox groupBoxOS9SpecificOptions;
-		private Button buttonBrowseExportDiretory;
+		private Button buttonBrowseExportDirectory;
 		private CheckBox checkBoxUseExportDirectoryOverride;
 		private Button buttonBrowseImportDirectory;
 		private TextBox textBoxImportDirectoryOverride;
@@ -207,7 +207,7 @@ namespace FloppyMaintenance
 			this.chkCheckStripLf.Checked = this.m_nStripLinefeed;
 		}
 
-		private void buttonBrowseExportDiretory_Click(object sender, EventArgs e)
+		private void buttonBrowseExportDirectory_Click(object sender, EventArgs e)
 		{
 			// If the folder browser is cancelled, the existing override text is kept.
 			FolderBrowserDialog folderBrowser = new FolderBrowserDialog();
@@ -320,7 +320,7 @@ namespace FloppyMaintenance
 			this.grpStatic2 = new System.Windows.Forms.GroupBox();
 			this.textBoxExportDirectoryOverride = new System.Windows.Forms.TextBox();
 			this.checkBoxUseLastUsedExportDirectory = new System.Windows.Forms.CheckBox();
-			this.buttonBrowseExportDiretory = new System.Windows.Forms.Button();
+			this.buttonBrowseExportDirectory = new System.Windows.Forms.Button();
 			this.checkBoxUseExportDirectoryOverride = new System.Windows.Forms.CheckBox();
 			this.chkCheckAddLf = new System.Windows.Forms.CheckBox();
 			this.chkCheckExpandTabs = new System.Windows.Forms.CheckBox();
@@ -368,7 +368,7 @@ namespace FloppyMaintenance
 			// 
 			this.grpStatic2.Controls.Add(this.textBoxExportDirectoryOverride);
 			this.grpStatic2.Controls.Add(this.checkBoxUseLastUsedExportDirectory);
-			this.grpStatic2.Controls.Add(this.buttonBrowseExportDiretory);
+			this.grpStatic2.Controls.Add(this.buttonBrowseExportDirectory);
 			this.grpStatic2.Controls.Add(this.checkBoxUseExportDirectoryOverride);
 			this.grpStatic2.Controls.Add(this.chkCheckAddLf);
 			this.grpStatic2.Controls.Add(this.chkCheckExpandTabs);
@@ -397,15 +397,15 @@ namespace FloppyMaintenance
 			this.checkBoxUseLastUsedExportDirectory.UseVisualStyleBackColor = true;
 			this.checkBoxUseLastUsedExportDirectory.CheckedChanged += new System.EventHandler(this.checkBoxUseLastUsedExportDirectory_CheckedChanged);
 			// 
-			// buttonBrowseExportDiretory
+			// buttonBrowseExportDirectory
 			// 
-			this.buttonBrowseExportDiretory.Location = new System.Drawing.Point(166, 141);
-			this.buttonBrowseExportDiretory.Name = "buttonBrowseExportDiretory";
-			this.buttonBrowseExportDiretory.Size = new System.Drawing.Size(38, 23);
-			this.buttonBrowseExportDiretory.TabIndex = 7;
-			this.buttonBrowseExportDiretory.Text = "...";
-			this.buttonBrowseExportDiretory.UseVisualStyleBackColor = true;
-			this.buttonBrowseExportDiretory.Click += new System.EventHandler(this.buttonBrowseExportDiretory_Click);
+			this.buttonBrowseExportDirectory.Location = new System.Drawing.Point(166, 141);
+			this.buttonBrowseExportDirectory.Name = "buttonBrowseExportDirectory";
+			this.buttonBrowseExportDirectory.Size = new System.Drawing.Size(38, 23);
+			this.buttonBrowseExportDirectory.TabIndex = 7;
+			this.buttonBrowseExportDirectory.Text = "...";
+			this.buttonBrowseExportDirectory.UseVisualStyleBackColor = true;
+			this.buttonBrowseExportDirectory.Click += new System.EventHandler(this.buttonBrowseExportDirectory_Click);
 			// 
 			// checkBoxUseExportDirectoryOverride
 			// 
