@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Diagnostics;
-using System.Resources;
 using System.Windows.Forms;
 #region frmProppage6
 namespace SelbeRen {
@@ -30,7 +29,6 @@ namespace SelbeRen {
 		
 		void InitializeComponent() {
             this.SuspendLayout();
-            ResourceManager resources = new ResourceManager(typeof(frmProppage6));
 
             lblStatic1 = new System.Windows.Forms.Label();
             lblStatic1.Location = new System.Drawing.Point(46, 54);
@@ -79,7 +77,6 @@ namespace SelbeRen {
 		
 		void InitializeComponent() {
             this.SuspendLayout();
-            ResourceManager resources = new ResourceManager(typeof(frmProppage7));
 
             lblStatic1 = new System.Windows.Forms.Label();
             lblStatic1.Location = new System.Drawing.Point(46, 54);
@@ -128,7 +125,6 @@ namespace SelbeRen {
 		
 		void InitializeComponent() {
             this.SuspendLayout();
-            ResourceManager resources = new ResourceManager(typeof(frmProppage8));
 
             lblStatic1 = new System.Windows.Forms.Label();
             lblStatic1.Location = new System.Drawing.Point(46, 54);
@@ -177,7 +173,6 @@ namespace SelbeRen {
 		
 		void InitializeComponent() {
             this.SuspendLayout();
-            ResourceManager resources = new ResourceManager(typeof(frmProppage9));
 
             lblStatic1 = new System.Windows.Forms.Label();
             lblStatic1.Location = new System.Drawing.Point(46, 54);
@@ -236,7 +231,6 @@ namespace SelbeRen {
 		
         void InitializeComponent() {
             this.SuspendLayout();
-            ResourceManager resources = new ResourceManager(typeof(frmProppageSystem));
 
             lblStatic1 = new System.Windows.Forms.Label();
             lblStatic1.Location = new System.Drawing.Point(10, 11);

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Resources;
 using System.Windows.Forms;
 
 namespace SelbeRen
@@ -93,7 +92,6 @@ namespace SelbeRen
         private void InitializeComponent()
         {
             this.SuspendLayout();
-            System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(frmDialogSirEdit));
 
             // txtEditVolumeName
             this.txtEditVolumeName = new System.Windows.Forms.TextBox();
@@ -626,7 +624,6 @@ namespace SelbeRen
         private void InitializeComponent()
         {
             this.SuspendLayout();
-            System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(frmProppage2));
 
             // lblStatic1
             this.lblStatic1 = new System.Windows.Forms.Label();
@@ -681,7 +678,6 @@ namespace SelbeRen
         private void InitializeComponent()
         {
             this.SuspendLayout();
-            System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(frmProppage3));
 
             // lblStatic1
             this.lblStatic1 = new System.Windows.Forms.Label();
@@ -736,7 +732,6 @@ namespace SelbeRen
         private void InitializeComponent()
         {
             this.SuspendLayout();
-            System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(frmProppage4));
 
             // lblStatic1
             this.lblStatic1 = new System.Windows.Forms.Label();
@@ -791,7 +786,6 @@ namespace SelbeRen
         private void InitializeComponent()
         {
             this.SuspendLayout();
-            System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(frmProppage5));
 
             // lblStatic1
             this.lblStatic1 = new System.Windows.Forms.Label();
