@@ -144,8 +144,7 @@ namespace SelbeRen
 			// its fields rather than adding a duplicate.
 			if (!_keyboardMapSave.ContainsKey(key))
 			{
-				Keyboard.KeyboardMapEntry me = new Keyboard.KeyboardMapEntry();
-				_keyboardMapSave.Add(key, me);
+				_keyboardMapSave.Add(key, new Keyboard.KeyboardMapEntry());
 			}
 
 			_keyboardMapSave[key].normal = dlg.Normal;
@@ -331,8 +330,7 @@ namespace SelbeRen
 
 					if (!frmSwtpcemuForm._theConsole._keyboard.keyboardMap.ContainsKey(key))
 					{
-						Keyboard.KeyboardMapEntry me = new Keyboard.KeyboardMapEntry();
-						frmSwtpcemuForm._theConsole._keyboard.keyboardMap.Add(key, me);
+						frmSwtpcemuForm._theConsole._keyboard.keyboardMap.Add(key, new Keyboard.KeyboardMapEntry());
 					}
 					frmSwtpcemuForm._theConsole._keyboard.keyboardMap[key].normal = item.Value.normal;
 					frmSwtpcemuForm._theConsole._keyboard.keyboardMap[key].shifted = item.Value.shifted;
