@@ -250,7 +250,7 @@ namespace SelbeRen {
 			listViewMemoryPointedToByY.Items.Add(s);
 		}
 	}
-	public void LoadRegistersAndIXISPYMemoryControls() {
+	public void LoadRegistersAndIXIYSPMemoryControls() {
 		txtRegisterA.Text=AARegister.ToString("X2");
 		txtRegisterB.Text=ABRegister.ToString("X2");
 		txtRegisterCcr.Text=CCRegister.ToString("X2");
@@ -332,7 +332,7 @@ namespace SelbeRen {
 		listViewMemoryPointedtoByStackPointer.Width = 600;
 		listViewMemoryPointedtoByStackPointer.Columns[0].Width = 560;
 		SetControls();
-		LoadRegistersAndIXISPYMemoryControls();
+		LoadRegistersAndIXIYSPMemoryControls();
 	}
 	public void LoadMemoryWindow() {
 		ushort addr;

@@ -173,7 +173,7 @@ namespace SelbeRen
             }
             else
             {
-                m_frmAdvanced.LoadRegistersAndIXISPYMemoryControls();
+                m_frmAdvanced.LoadRegistersAndIXIYSPMemoryControls();
             }
             m_frmAdvanced.LoadMemoryWindow();
         }
