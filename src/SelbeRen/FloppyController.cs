@@ -313,11 +313,11 @@ namespace SelbeRen
             specificFloppiesElementExists = false;
             // Board-specific Disk entries are searched with indices 0 to 15 and IDs 0 to 3, and
             // the search stops at the first one that has an attribute.
-            for (int boardIndex = 0; boardIndex < 4; boardIndex++)
+            for (int driveIndex = 0; driveIndex < 4; driveIndex++)
             {
-                for (int floppyIndex = 0; floppyIndex < 16; floppyIndex++)
+                for (int boardIndex = 0; boardIndex < 16; boardIndex++)
                 {
-                    if (Program.GetConfigurationAttribute(Program.ConfigSection + "/BoardConfiguration/Board", "/FloppyDisks/Disk", floppyIndex.ToString(), "ID", boardIndex.ToString(), "").Length > 0)
+                    if (Program.GetConfigurationAttribute(Program.ConfigSection + "/BoardConfiguration/Board", "/FloppyDisks/Disk", boardIndex.ToString(), "ID", driveIndex.ToString(), "").Length > 0)
                     {
                         specificFloppiesElementExists = true;
                         break;
@@ -331,9 +331,9 @@ namespace SelbeRen
             }
 
             genericFloppiesElementExists = false;
-            for (int boardIndex = 0; boardIndex < 4; boardIndex++)
+            for (int driveIndex = 0; driveIndex < 4; driveIndex++)
             {
-                if (Program.GetConfigurationAttribute(Program.ConfigSection + "/FloppyDisks/Disk", "ID", boardIndex.ToString(), "").Length > 0)
+                if (Program.GetConfigurationAttribute(Program.ConfigSection + "/FloppyDisks/Disk", "ID", driveIndex.ToString(), "").Length > 0)
                 {
                     genericFloppiesElementExists = true;
                     break;
@@ -383,9 +383,9 @@ namespace SelbeRen
                 specificFloppiesElementExists = false;
                 genericFloppiesElementExists = false;
                 // Loop over the names of the available classes
-                for (int boardIndex = 0; boardIndex < 4; boardIndex++)
+                for (int driveIndex = 0; driveIndex < 4; driveIndex++)
                 {
-                    if (Program.GetConfigurationAttribute(Program.ConfigSection + "/BoardConfiguration/Board", "/FloppyDisks/Disk", BoardId.ToString(), "ID", boardIndex.ToString(), "").Length > 0)
+                    if (Program.GetConfigurationAttribute(Program.ConfigSection + "/BoardConfiguration/Board", "/FloppyDisks/Disk", BoardId.ToString(), "ID", driveIndex.ToString(), "").Length > 0)
                     {
                         specificFloppiesElementExists = true;
                         break;
@@ -393,9 +393,9 @@ namespace SelbeRen
                 }
 
                 // Loop over the names of the available classes
-                for (int boardIndex = 0; boardIndex < 4; boardIndex++)
+                for (int driveIndex = 0; driveIndex < 4; driveIndex++)
                 {
-                    if (Program.GetConfigurationAttribute(Program.ConfigSection + "/FloppyDisks/Disk", "ID", boardIndex.ToString(), "").Length > 0)
+                    if (Program.GetConfigurationAttribute(Program.ConfigSection + "/FloppyDisks/Disk", "ID", driveIndex.ToString(), "").Length > 0)
                     {
                         genericFloppiesElementExists = true;
                         break;
