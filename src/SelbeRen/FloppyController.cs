@@ -436,18 +436,17 @@ namespace SelbeRen
                         // class named without them, or the other way round. Each Find assumes the
                         // control exists: an empty result throws IndexOutOfRangeException here.
                         if(aTab.Name.Replace("_", "") == this.GetType().Name.Replace("_", "")) {
-                            Control[] theTextBoxSpecifics = null;
-                            theTextBoxSpecifics = aTab.Controls.Find(string.Format("txtEditDrive{0}FileSpecific", loop), false);
-                            driveTextBox[loop] = (TextBox)theTextBoxSpecifics[0];
+                            Control[] foundControls = aTab.Controls.Find(string.Format("txtEditDrive{0}FileSpecific", loop), false);
+                            driveTextBox[loop] = (TextBox)foundControls[0];
 
-                            theTextBoxSpecifics = aTab.Controls.Find(string.Format("btnButtonSpecificDrive{0}", loop), false);
-                            driveButton[loop] = (Button)theTextBoxSpecifics[0];
+                            foundControls = aTab.Controls.Find(string.Format("btnButtonSpecificDrive{0}", loop), false);
+                            driveButton[loop] = (Button)foundControls[0];
 
-                            theTextBoxSpecifics = aTab.Controls.Find(string.Format("picStaticD{0}ActivitySpecific", loop), false);
-                            driveActivityLED[loop] = (PictureBox)theTextBoxSpecifics[0];
+                            foundControls = aTab.Controls.Find(string.Format("picStaticD{0}ActivitySpecific", loop), false);
+                            driveActivityLED[loop] = (PictureBox)foundControls[0];
 
-                            theTextBoxSpecifics = aTab.Controls.Find(string.Format("picStaticD{0}StatusSpecific", loop), false);
-                            driveStatusLED[loop] = (PictureBox)theTextBoxSpecifics[0];
+                            foundControls = aTab.Controls.Find(string.Format("picStaticD{0}StatusSpecific", loop), false);
+                            driveStatusLED[loop] = (PictureBox)foundControls[0];
                         }
                     }
                 }
