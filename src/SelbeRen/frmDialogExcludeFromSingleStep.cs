@@ -29,8 +29,8 @@ namespace SelbeRen
 #region Windows Form Designer generated code
 
 		private IContainer components;
-		private Button btnButtonAddBreakpoint;
-		private Button btnButtonDeleteBreakpoint;
+		private Button btnButtonAddExclusionRange;
+		private Button btnButtonDeleteExclusionRange;
 		private Button btnIdcancel;
 		private Button btnIdok;
 		private CheckBox chkCheckExclusionsEnabled;
@@ -44,8 +44,8 @@ namespace SelbeRen
 		private void InitializeComponent()
 		{
             System.ComponentModel.ComponentResourceManager resources = new ComponentResourceManager(typeof(frmDialogExcludeFromSingleStep));
-            btnButtonAddBreakpoint = new Button();
-			btnButtonDeleteBreakpoint = new Button();
+            btnButtonAddExclusionRange = new Button();
+			btnButtonDeleteExclusionRange = new Button();
 			btnIdcancel = new Button();
 			btnIdok = new Button();
 			chkCheckExclusionsEnabled = new CheckBox();
@@ -56,18 +56,18 @@ namespace SelbeRen
 			txtEditEndOfRange = new TextBox();
 			textBox1 = new TextBox();
 			SuspendLayout();
-			btnButtonAddBreakpoint.Location = new Point(122,209);
-			btnButtonAddBreakpoint.Name = "btnButtonAddBreakpoint";
-			btnButtonAddBreakpoint.Size = new Size(62,27);
-			btnButtonAddBreakpoint.TabIndex = 2;
-			btnButtonAddBreakpoint.Text = "<<- &ADD";
-			btnButtonAddBreakpoint.Click += new EventHandler(btnButtonAddExclusionRange_Click);
-			btnButtonDeleteBreakpoint.Location = new Point(164,77);
-			btnButtonDeleteBreakpoint.Name = "btnButtonDeleteBreakpoint";
-			btnButtonDeleteBreakpoint.Size = new Size(62,27);
-			btnButtonDeleteBreakpoint.TabIndex = 4;
-			btnButtonDeleteBreakpoint.Text = "&Delete->>";
-			btnButtonDeleteBreakpoint.Click += new EventHandler(btnButtonDeleteExclusionRange_Click);
+			btnButtonAddExclusionRange.Location = new Point(122,209);
+			btnButtonAddExclusionRange.Name = "btnButtonAddExclusionRange";
+			btnButtonAddExclusionRange.Size = new Size(62,27);
+			btnButtonAddExclusionRange.TabIndex = 2;
+			btnButtonAddExclusionRange.Text = "<<- &ADD";
+			btnButtonAddExclusionRange.Click += new EventHandler(btnButtonAddExclusionRange_Click);
+			btnButtonDeleteExclusionRange.Location = new Point(164,77);
+			btnButtonDeleteExclusionRange.Name = "btnButtonDeleteExclusionRange";
+			btnButtonDeleteExclusionRange.Size = new Size(62,27);
+			btnButtonDeleteExclusionRange.TabIndex = 4;
+			btnButtonDeleteExclusionRange.Text = "&Delete->>";
+			btnButtonDeleteExclusionRange.Click += new EventHandler(btnButtonDeleteExclusionRange_Click);
 			btnIdcancel.DialogResult = DialogResult.Cancel;
 			btnIdcancel.Location = new Point(246,53);
 			btnIdcancel.Name = "btnIdcancel";
@@ -133,8 +133,8 @@ namespace SelbeRen
 
 			Controls.Add(textBox1);
 			Controls.Add(txtEditEndOfRange);
-			Controls.Add(btnButtonAddBreakpoint);
-			Controls.Add(btnButtonDeleteBreakpoint);
+			Controls.Add(btnButtonAddExclusionRange);
+			Controls.Add(btnButtonDeleteExclusionRange);
 			Controls.Add(btnIdcancel);
 			Controls.Add(btnIdok);
 			Controls.Add(chkCheckExclusionsEnabled);

@@ -180,9 +180,9 @@ namespace SelbeRen.Tests
                 ListBox ranges = Field<ListBox>(dialog, "lstboxListExcludedRanges");
                 List<string> expected = ranges.Items.Cast<string>().Concat(new[] { "00C0-00C0" }).ToList();
                 Field<TextBox>(dialog, "txtEditStartOfRange").Text = "C0";
-                Field<Button>(dialog, "btnButtonAddBreakpoint").PerformClick();
+                Field<Button>(dialog, "btnButtonAddExclusionRange").PerformClick();
                 Field<TextBox>(dialog, "txtEditStartOfRange").Text = "ZZ";
-                Field<Button>(dialog, "btnButtonAddBreakpoint").PerformClick();
+                Field<Button>(dialog, "btnButtonAddExclusionRange").PerformClick();
                 Assert.Equal(expected.OrderBy(r => r), ranges.Items.Cast<string>().OrderBy(r => r));
             }
         }
