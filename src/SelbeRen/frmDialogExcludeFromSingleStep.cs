@@ -166,10 +166,10 @@ namespace SelbeRen
 			else // no instance, so read from config
 			{
 				// restore bp list from xml file
-				string[] bplist = Program.GetConfigurationAttribute("Global/DebugInfo/Exclude", "values", "").Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-				foreach (string bpstr in bplist)
+				string[] rangelist = Program.GetConfigurationAttribute("Global/DebugInfo/Exclude", "values", "").Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+				foreach (string rangestr in rangelist)
 				{
-					this.lstboxListExcludedRanges.Items.Add(bpstr);
+					this.lstboxListExcludedRanges.Items.Add(rangestr);
 				}
 				this.chkCheckExclusionsEnabled.Checked = (Program.GetConfigurationAttribute("Global/DebugInfo/Exclude", "enabled", 0) == 1);
 			}
@@ -182,11 +182,11 @@ namespace SelbeRen
 				// transfer GUI items to config list - in dot net, an 'Item' is always an 'Object'
 				Program.ExcludedAddressRangesFromSingleStep.Clear();
 				// The live list is rebuilt from scratch, so deleted items drop out.
-				foreach (string bpstr in this.lstboxListExcludedRanges.Items)
+				foreach (string rangestr in this.lstboxListExcludedRanges.Items)
 				{
 					string start = "";
 					string end = "";
-					string[] r = bpstr.Split('-');
+					string[] r = rangestr.Split('-');
 					// A single address, e.g. "C000", becomes the range C000-C000. Text with more
 					// than one dash leaves start empty, fails the parse and is dropped.
 					if (r.Length == 2)
@@ -229,13 +229,13 @@ namespace SelbeRen
 					string s = "";
 					// These are joined with commas, the format the constructor splits. An empty
 					// list saves an empty string.
-					foreach (string bpstr in this.lstboxListExcludedRanges.Items)
+					foreach (string rangestr in this.lstboxListExcludedRanges.Items)
 					{
 						if (s.Length > 0)
 						{
 							s += ",";
 						}
-						s += bpstr;
+						s += rangestr;
 					}
 					Program.SaveConfigurationAttribute(configDoc, "Global/DebugInfo/Exclude", "values", s);
 					Program.SaveConfigurationAttribute(configDoc, "Global/DebugInfo/Exclude", "enabled", ((this.chkCheckExclusionsEnabled.Checked) ? "1" : "0"));
