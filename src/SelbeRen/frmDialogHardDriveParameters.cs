@@ -188,15 +188,15 @@ namespace SelbeRen
             int index = this.cboComboDefinedDrives.SelectedIndex;
             // The combo is sorted, so its indexes do not follow dictionary order. The entry is
             // looked up again by its text key for that reason.
-            string foo = this.cboComboDefinedDrives.Items[index].ToString();
+            string driveName = this.cboComboDefinedDrives.Items[index].ToString();
 
             // Picking a model overwrites all four geometry values and the name, even if the user
             // typed them.
-            this.cylinders = supportedWinchesterDrives[foo].cylinders; 
-            this.bytesPerSector = supportedWinchesterDrives[foo].bytesPerSector;
-            this.heads = supportedWinchesterDrives[foo].heads;
-            this.sectorsPerTrack = supportedWinchesterDrives[foo].sectorsPerTrack;
-            this.typeName = foo;
+            this.cylinders = supportedWinchesterDrives[driveName].cylinders; 
+            this.bytesPerSector = supportedWinchesterDrives[driveName].bytesPerSector;
+            this.heads = supportedWinchesterDrives[driveName].heads;
+            this.sectorsPerTrack = supportedWinchesterDrives[driveName].sectorsPerTrack;
+            this.typeName = driveName;
             
             this.txtEditCyl.Text = cylinders.ToString();
             this.txtEditBytesPerSector.Text = bytesPerSector.ToString();
