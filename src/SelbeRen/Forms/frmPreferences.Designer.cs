@@ -44,7 +44,7 @@ namespace SelbeRen.Forms
         private TextBox textBoxDefaultPath;
         private Button buttonBrowseDefaultPath;
         private TextBox textBoxExplanation;
-        private Label labelConsoleBufferOuptpuSize;
+        private Label labelConsoleBufferOutputSize;
         private TextBox textBoxConsoleBufferOutputSize;
         private Label labelConsoleOutputBufferInfo;
         private Label labelConsoleFontSize;
@@ -71,7 +71,7 @@ namespace SelbeRen.Forms
             this.textBoxDefaultPath = new System.Windows.Forms.TextBox();
             this.buttonBrowseDefaultPath = new System.Windows.Forms.Button();
             this.textBoxExplanation = new System.Windows.Forms.TextBox();
-            this.labelConsoleBufferOuptpuSize = new System.Windows.Forms.Label();
+            this.labelConsoleBufferOutputSize = new System.Windows.Forms.Label();
             this.textBoxConsoleBufferOutputSize = new System.Windows.Forms.TextBox();
             this.labelConsoleOutputBufferInfo = new System.Windows.Forms.Label();
             this.labelConsoleFontSize = new System.Windows.Forms.Label();
@@ -216,14 +216,14 @@ namespace SelbeRen.Forms
             this.textBoxExplanation.TabIndex = 2;
             this.textBoxExplanation.TabStop = false;
             // 
-            // labelConsoleBufferOuptpuSize
+            // labelConsoleBufferOutputSize
             // 
-            this.labelConsoleBufferOuptpuSize.AutoSize = true;
-            this.labelConsoleBufferOuptpuSize.Location = new System.Drawing.Point(14, 314);
-            this.labelConsoleBufferOuptpuSize.Name = "labelConsoleBufferOuptpuSize";
-            this.labelConsoleBufferOuptpuSize.Size = new System.Drawing.Size(134, 13);
-            this.labelConsoleBufferOuptpuSize.TabIndex = 15;
-            this.labelConsoleBufferOuptpuSize.Text = "Console Output Buffer Size";
+            this.labelConsoleBufferOutputSize.AutoSize = true;
+            this.labelConsoleBufferOutputSize.Location = new System.Drawing.Point(14, 314);
+            this.labelConsoleBufferOutputSize.Name = "labelConsoleBufferOutputSize";
+            this.labelConsoleBufferOutputSize.Size = new System.Drawing.Size(134, 13);
+            this.labelConsoleBufferOutputSize.TabIndex = 15;
+            this.labelConsoleBufferOutputSize.Text = "Console Output Buffer Size";
             // 
             // textBoxConsoleBufferOutputSize
             // 
@@ -268,7 +268,7 @@ namespace SelbeRen.Forms
             this.Controls.Add(this.labelConsoleFontSize);
             this.Controls.Add(this.labelConsoleOutputBufferInfo);
             this.Controls.Add(this.textBoxConsoleBufferOutputSize);
-            this.Controls.Add(this.labelConsoleBufferOuptpuSize);
+            this.Controls.Add(this.labelConsoleBufferOutputSize);
             this.Controls.Add(this.textBoxExplanation);
             this.Controls.Add(this.buttonBrowseDefaultPath);
             this.Controls.Add(this.textBoxDefaultPath);
