@@ -218,14 +218,14 @@ namespace SelbeRen
 			// The running session is updated before the file is touched.
 			ApplyChangesToRunningInstance(); // write back immediately
 			FileStream fs = File.OpenRead(Program.configFileName);
-			XmlReader xwr = XmlReader.Create(fs);
+			XmlReader xmlr = XmlReader.Create(fs);
 			XmlDocument savedconfigdoc = null;
 			using (fs)
 			{
 				XmlDocument configDoc = new XmlDocument();
 				if (configDoc != null)
 				{
-					configDoc.Load(xwr);
+					configDoc.Load(xmlr);
 					string s = "";
 					// These are joined with commas, the format the constructor splits. An empty
 					// list saves an empty string.
@@ -243,8 +243,8 @@ namespace SelbeRen
 				}
 				// The reader and stream must be closed before Save, since the same file is still
 				// open for reading.
-				xwr.Close();
-				xwr.Dispose();
+				xmlr.Close();
+				xmlr.Dispose();
 				fs.Close();
 				savedconfigdoc.Save(Program.configFileName);
 			}
