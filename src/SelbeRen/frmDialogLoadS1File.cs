@@ -101,9 +101,8 @@ namespace SelbeRen
                             for (i = 0; i < (nCount - 3); i++)
                             {
                                 strData = strLine.Substring(ndx + 8, 2);
-                                char nByte = (char)atox(strData);
 
-                                Program._cpu.Memory.MemorySpace[nLoadAddress] = (byte)nByte;
+                                Program._cpu.Memory.MemorySpace[nLoadAddress] = (byte)atox(strData);
 
                                 if (isROM)
                                 {
@@ -142,9 +141,8 @@ namespace SelbeRen
                             for (i = 0; i < (nCount - 4); i++)
                             {
                                 strData = strLine.Substring(ndx + 10, 2);
-                                char nByte = (char)atox(strData);
 
-                                Program._cpu.Memory.MemorySpace[nLoadAddress] = (byte)nByte;
+                                Program._cpu.Memory.MemorySpace[nLoadAddress] = (byte)atox(strData);
 
                                 if (isROM)
                                 {
