@@ -108,7 +108,7 @@ namespace SelbeRen
                                 {
                                     // Marking the DeviceMap entry with 1 makes this address
                                     // read-only, as the ROM checkbox describes.
-                                    Program._cpu.Memory.DeviceMap[nLoadAddress] = 1;
+                                    Program._cpu.Memory.DeviceMap[nLoadAddress] = Memory.ROM;
 
                                 }
 
@@ -146,7 +146,7 @@ namespace SelbeRen
 
                                 if (isROM)
                                 {
-                                    Program._cpu.Memory.DeviceMap[nLoadAddress] = 1;
+                                    Program._cpu.Memory.DeviceMap[nLoadAddress] = Memory.ROM;
 
                                 }
 
@@ -213,7 +213,7 @@ namespace SelbeRen
                                 Program._cpu.Memory.MemorySpace[nLoadAddress] = (byte)nbyte;
                                 if (isROM)
                                 {
-                                    Program._cpu.Memory.DeviceMap[nLoadAddress] = 1;
+                                    Program._cpu.Memory.DeviceMap[nLoadAddress] = Memory.ROM;
 
                                 }
 
