@@ -67,7 +67,7 @@ namespace SelbeRen
 
         public void Dispose()
         {
-            StopM146818imer();
+            StopM146818Timer();
             timerMC146818.Dispose();
             timerMC146818 = null;
             base.Dispose();
@@ -147,13 +147,13 @@ namespace SelbeRen
             }
         }
 
-        void StartM146818imer(int rate)
+        void StartM146818Timer(int rate)
         {
             UpdateDateTimeRegisters(started);
             timerMC146818.Change(0, rate);
         }
 
-        void StopM146818imer()
+        void StopM146818Timer()
         {
             if (timerMC146818 != null)
             {
@@ -665,7 +665,7 @@ namespace SelbeRen
             // Register D reads back with bit 7 set; this reuses the value of the SET enum member.
             regc0d = (byte)RegisterBBits.SET;
             // Register values are loaded from the construction time, not the current host time.
-            StartM146818imer(rateMC146818);
+            StartM146818Timer(rateMC146818);
             ClearInterrupt();
         }
     }

@@ -302,7 +302,7 @@ namespace SelbeRen.Tests
                 clock.M146818_TimerProc(null);
             }
             SetClock(10, 0x2F);
-            typeof(M146818).GetMethod("StopM146818imer", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(clock, null);
+            typeof(M146818).GetMethod("StopM146818Timer", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(clock, null);
             Thread.Sleep(100);
 
             Func<int> time = () => Bcd(Clock(4)) * 3600 + Bcd(Clock(2)) * 60 + Bcd(Clock(0));
