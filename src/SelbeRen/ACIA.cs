@@ -234,7 +234,6 @@ namespace SelbeRen
                         int nBaud = 9600;
                         int nData = 8;
                         int nClkDiv = 1;
-                        byte igc;
 
                         // Discards host input that arrived before the port was configured, so the
                         // program does not see stale bytes. Mono's ReadExisting waits for input when
@@ -359,8 +358,7 @@ namespace SelbeRen
                         }
                         // Marks the transmitter ready once configured, so a program polling TDRE
                         // can start sending.
-                        igc = (byte)((byte)ACIA_STATUS.ACIA_TDRE);
-                        m_ACIA_StatusRegister[parIndex] |= igc;
+                        m_ACIA_StatusRegister[parIndex] |= (byte)ACIA_STATUS.ACIA_TDRE;
                         return;
                     }
                 }
@@ -376,7 +374,7 @@ namespace SelbeRen
                     catch (Exception)
                     {
                     }
-                    m_ACIA_StatusRegister[parIndex] |= (byte)((byte)ACIA_STATUS.ACIA_TDRE);
+                    m_ACIA_StatusRegister[parIndex] |= (byte)ACIA_STATUS.ACIA_TDRE;
 
 
                     if (allowTransmitInterrupt[parIndex] == true)
