@@ -153,21 +153,17 @@ namespace SelbeRen
         /// </summary>
         public void ACIA_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            byte mask;
-
             string portName = ((SerialPort)sender).PortName;
             int parIndex = LocateSerialPortByName(portName);
             if (allowReceiveInterrupt[parIndex])
             {
-                mask = (byte)(ACIA_STATUS.ACIA_IRQ | ACIA_STATUS.ACIA_RDRF);
-                m_ACIA_StatusRegister[parIndex] |= mask;
+                m_ACIA_StatusRegister[parIndex] |= (byte)(ACIA_STATUS.ACIA_IRQ | ACIA_STATUS.ACIA_RDRF);
                 // Raises the CPU interrupt only when the last command word set bit 0x80.
                 SetInterrupt(false);
             }
             else
             {
-                mask = (byte)(ACIA_STATUS.ACIA_RDRF);
-                m_ACIA_StatusRegister[parIndex] |= mask;
+                m_ACIA_StatusRegister[parIndex] |= (byte)ACIA_STATUS.ACIA_RDRF;
             }
         }
 
@@ -379,8 +375,7 @@ namespace SelbeRen
 
                     if (allowTransmitInterrupt[parIndex] == true)
                     {
-                        masked = (byte)(ACIA_STATUS.ACIA_IRQ | ACIA_STATUS.ACIA_TDRE);
-                        m_ACIA_StatusRegister[parIndex] |= masked;
+                        m_ACIA_StatusRegister[parIndex] |= (byte)(ACIA_STATUS.ACIA_IRQ | ACIA_STATUS.ACIA_TDRE);
                         SetInterrupt(false);
                     }                    
                 }
