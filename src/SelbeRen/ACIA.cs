@@ -202,7 +202,7 @@ namespace SelbeRen
                         case 0x63:          // 01100011
                             masked = (byte)((b & 0x60) >> 5);
 
-                            switch ((byte)masked)
+                            switch (masked)
                             {
                                 case 0:
                                     allowTransmitInterrupt[parIndex] = false;
@@ -250,7 +250,7 @@ namespace SelbeRen
 
                         // Bits 2-4 select parity and stop bits; the 3-bit field covers all eight
                         // codes.
-                        switch ((byte)((b & 0x1C) >> 2))
+                        switch ((b & 0x1C) >> 2)
                         {
                             case 0:
                                 parity = Parity.Even;
@@ -287,7 +287,7 @@ namespace SelbeRen
                         }
 
                         // Bits 0-1 select the clock divider applied to the host baud rate below.
-                        switch ((byte)(b & 0x03))
+                        switch (b & 0x03)
                         {
                             case 0:
                                 nClkDiv = 1;
@@ -364,7 +364,7 @@ namespace SelbeRen
                     // program never waits on a stuck transmitter.
                     try
                     {
-                        outBuffer[0] = (byte)b;
+                        outBuffer[0] = b;
                         m_hCommPort[parIndex].Write(outBuffer, 0, 1);
                     }
                     catch (Exception)
