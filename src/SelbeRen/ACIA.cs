@@ -303,7 +303,7 @@ namespace SelbeRen
 
                         // Bit 7 enables the receive interrupt for this port until the next
                         // configuring command word.
-                        if ((b & 0x80) == (byte)(0x80))
+                        if ((b & (byte)ACIA_IRQ.ACIA_RDRF_IRQ_ENABLED) == (byte)ACIA_IRQ.ACIA_RDRF_IRQ_ENABLED)
                         {
                             allowReceiveInterrupt[parIndex] = true;
                         }
@@ -589,8 +589,8 @@ namespace SelbeRen
             m_ACIA_StatusRegister = new byte[nCommPorts];
             for (int x = 0; x < nCommPorts; x++)
             {
-                // 0x02 is TDRE, so the transmitter reads as ready before any command word.
-                m_ACIA_StatusRegister[x] = 0x02;
+                // TDRE is set, so the transmitter reads as ready before any command word.
+                m_ACIA_StatusRegister[x] = (byte)ACIA_STATUS.ACIA_TDRE;
                 m_nMPSTXInterrupt[x] = false;
                 m_nMPSRXInterrupt[x] = false;
             }
