@@ -538,13 +538,13 @@ namespace SelbeRen
             for (int nBoardLooper = 0; nBoardLooper < 4; nBoardLooper++)
             {
                 // Configuration key is row and 1-based port, e.g. row 2 port 3 gives "2_3".
-                string sBI = nRow.ToString() + "_" + (nBoardLooper + 1).ToString();
+                string sBoardPortId = nRow.ToString() + "_" + (nBoardLooper + 1).ToString();
                 int nPortSpacing = int.Parse(Program.GetConfigurationAttribute(Program.ConfigSection + "/BoardConfiguration/Board", "MPS", nRow.ToString(), "2"));
-                string baudString = Program.GetConfigurationAttribute(Program.ConfigSection + "/SerialPorts/Board_Port", "BaudRate", sBI, "9600");
-                string parityString = Program.GetConfigurationAttribute(Program.ConfigSection + "/SerialPorts/Board_Port", "Parity", sBI, "0");
-                string stopBitsString = Program.GetConfigurationAttribute(Program.ConfigSection + "/SerialPorts/Board_Port", "StopBits", sBI, "1");
-                string dataBitsString = Program.GetConfigurationAttribute(Program.ConfigSection + "/SerialPorts/Board_Port", "DataBits", sBI, "8");
-                string interruptEnabledString = Program.GetConfigurationAttribute(Program.ConfigSection + "/SerialPorts/Board_Port", "InterruptEnabled", sBI, "0");
+                string baudString = Program.GetConfigurationAttribute(Program.ConfigSection + "/SerialPorts/Board_Port", "BaudRate", sBoardPortId, "9600");
+                string parityString = Program.GetConfigurationAttribute(Program.ConfigSection + "/SerialPorts/Board_Port", "Parity", sBoardPortId, "0");
+                string stopBitsString = Program.GetConfigurationAttribute(Program.ConfigSection + "/SerialPorts/Board_Port", "StopBits", sBoardPortId, "1");
+                string dataBitsString = Program.GetConfigurationAttribute(Program.ConfigSection + "/SerialPorts/Board_Port", "DataBits", sBoardPortId, "8");
+                string interruptEnabledString = Program.GetConfigurationAttribute(Program.ConfigSection + "/SerialPorts/Board_Port", "InterruptEnabled", sBoardPortId, "0");
 
                 // Ports are spaced by the board's MPS attribute, default 2. For example, base
                 // 0x8004 with spacing 4 gives 0x8004, 0x8008, 0x800C and 0x8010.
@@ -557,7 +557,7 @@ namespace SelbeRen
                 int defaultInput = 32768;
                 int defaultOutput = 32768;
 
-                com_port = Program.GetConfigurationAttribute(Program.ConfigSection + "/SerialPorts/Board_Port", "COMPort", sBI, "");
+                com_port = Program.GetConfigurationAttribute(Program.ConfigSection + "/SerialPorts/Board_Port", "COMPort", sBoardPortId, "");
                 // A port without a COM port name is not added. Non-numeric settings make
                 // Convert.ToInt32 throw.
                 if (com_port != "")
