@@ -26,11 +26,11 @@ namespace SelbeRen
         DateTime started = DateTime.Now;
 
         byte regsec;
-        byte ragsec;
+        byte almsec;
         byte regmin;
-        byte ragmin;
+        byte almmin;
         byte reghou;
-        byte raghou;
+        byte almhou;
         byte regdow;
         byte regday;
         byte regmon;
@@ -246,11 +246,11 @@ namespace SelbeRen
                 if (dataModeBinary)
                 {
                     regsec = (byte)_now.Second;
-                    ragsec = (byte)0;
+                    almsec = (byte)0;
                     regmin = (byte)_now.Minute;
-                    ragmin = (byte)0;
+                    almmin = (byte)0;
                     reghou = (byte)_now.Hour;
-                    raghou = (byte)0;
+                    almhou = (byte)0;
                     regday = (byte)_now.Day;
                     regmon = (byte)_now.Month;
                     regyea = (byte)(_now.Year - 2000);
@@ -258,11 +258,11 @@ namespace SelbeRen
                 else
                 {
                     regsec = IntToBCD5((uint)_now.Second, 1)[0];
-                    ragsec = (byte)0;
+                    almsec = (byte)0;
                     regmin = IntToBCD5((uint)_now.Minute, 1)[0];
-                    ragmin = (byte)0;
+                    almmin = (byte)0;
                     reghou = IntToBCD5((uint)_now.Hour, 1)[0];
-                    raghou = (byte)0;
+                    almhou = (byte)0;
                     regday = IntToBCD5((uint)_now.Day, 1)[0];
                     regmon = IntToBCD5((uint)_now.Month, 1)[0];
                     regyea = IntToBCD5((uint)(_now.Year - 2000), 1)[0];
@@ -302,7 +302,7 @@ namespace SelbeRen
                             break;
 
                         case 1:
-                            b = ragsec;
+                            b = almsec;
                             break;
 
                         case 2:
@@ -310,7 +310,7 @@ namespace SelbeRen
                             break;
 
                         case 3:
-                            b = ragmin;
+                            b = almmin;
                             break;
 
                         case 4:
@@ -318,7 +318,7 @@ namespace SelbeRen
                             break;
 
                         case 5:
-                            b = raghou;
+                            b = almhou;
                             break;
 
                         case 6:
@@ -419,7 +419,7 @@ namespace SelbeRen
                                 break;
 
                             case 1:
-                                ragsec = c;
+                                almsec = c;
                                 break;
 
                             case 2:
@@ -428,7 +428,7 @@ namespace SelbeRen
                                 break;
 
                             case 3:
-                                ragmin = c;
+                                almmin = c;
                                 break;
 
                             case 4:
@@ -437,7 +437,7 @@ namespace SelbeRen
                                 break;
 
                             case 5:
-                                raghou = c;
+                                almhou = c;
                                 break;
 
                             case 6:
