@@ -521,7 +521,7 @@ namespace SelbeRen
 
                                 regc0b = c;
 
-                                bool bw = dataModeBinary;
+                                bool wasBinary = dataModeBinary;
                                 if ((c & (byte)RegisterBBits.DM) == 0)
                                 {
                                     dataModeBinary = false;
@@ -532,7 +532,7 @@ namespace SelbeRen
                                 }
                                 // When the DM bit flips, the registers are reloaded from host time
                                 // in the new format. The guest's set time is lost.
-                                if (bw != dataModeBinary)
+                                if (wasBinary != dataModeBinary)
                                 {
                                     var _now = DateTime.Now;
                                     UpdateDateTimeRegisters(_now);
