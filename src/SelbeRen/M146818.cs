@@ -78,9 +78,9 @@ namespace SelbeRen
             var cpu = Program._cpu;
             // Only raises the line when register B has the periodic-interrupt enable bit (0x40)
             // set; IRQF (0x80) in register C is set just before so a read of C shows the source.
-            if (_bInterruptEnabled && cpu != null && cpu.Running && (regc0b & 0x40) == 0x40)
+            if (_bInterruptEnabled && cpu != null && cpu.Running && (regc0b & (byte)RegisterBBits.PIE) == (byte)RegisterBBits.PIE)
             {
-                regc0c |= 0x80;
+                regc0c |= (byte)RegisterCBits.IRQF;
                 base.SetInterrupt(false);
             }
             LogSetAndClearInterrupts(true);
@@ -118,7 +118,7 @@ namespace SelbeRen
                 // clears it.
                 lock (updatingRegisters)
                 {
-                    regc0c |= 0x40;
+                    regc0c |= (byte)RegisterCBits.PF;
                 }
 
                 if (cpu != null)
@@ -130,9 +130,9 @@ namespace SelbeRen
                     {
                         if (Program.CpuThread.ThreadState == System.Threading.ThreadState.Suspended)
                         {
-                            if (((regc0c & 0x40) == 0x40 && (regc0b & 0x40) == 0x40) ||
-                                ((regc0c & 0x20) == 0x20 && (regc0b & 0x20) == 0x20) ||
-                                ((regc0c & 0x10) == 0x10 && (regc0b & 0x10) == 0x10))
+                            if (((regc0c & (byte)RegisterCBits.PF) == (byte)RegisterCBits.PF && (regc0b & (byte)RegisterBBits.PIE) == (byte)RegisterBBits.PIE) ||
+                                ((regc0c & (byte)RegisterCBits.AF) == (byte)RegisterCBits.AF && (regc0b & (byte)RegisterBBits.AIE) == (byte)RegisterBBits.AIE) ||
+                                ((regc0c & (byte)RegisterCBits.UF) == (byte)RegisterCBits.UF && (regc0b & (byte)RegisterBBits.UIE) == (byte)RegisterBBits.UIE))
                             {
                                 try {
                                     // The thread may change state between the check and the call;
