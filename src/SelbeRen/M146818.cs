@@ -224,7 +224,7 @@ namespace SelbeRen
             }
             for (int i = 0; i < (bytesize * 2); i++)
             {
-                uint n = (uint)(numericvalue % 10);
+                uint n = numericvalue % 10;
                 bcd[i / 2] |= (byte)(n << ((i % 2)*4));
                 numericvalue /= 10;
             }
@@ -246,11 +246,11 @@ namespace SelbeRen
                 if (dataModeBinary)
                 {
                     regsec = (byte)_now.Second;
-                    almsec = (byte)0;
+                    almsec = 0;
                     regmin = (byte)_now.Minute;
-                    almmin = (byte)0;
+                    almmin = 0;
                     reghou = (byte)_now.Hour;
-                    almhou = (byte)0;
+                    almhou = 0;
                     regday = (byte)_now.Day;
                     regmon = (byte)_now.Month;
                     regyea = (byte)(_now.Year - 2000);
@@ -258,11 +258,11 @@ namespace SelbeRen
                 else
                 {
                     regsec = IntToBCD5((uint)_now.Second, 1)[0];
-                    almsec = (byte)0;
+                    almsec = 0;
                     regmin = IntToBCD5((uint)_now.Minute, 1)[0];
-                    almmin = (byte)0;
+                    almmin = 0;
                     reghou = IntToBCD5((uint)_now.Hour, 1)[0];
-                    almhou = (byte)0;
+                    almhou = 0;
                     regday = IntToBCD5((uint)_now.Day, 1)[0];
                     regmon = IntToBCD5((uint)_now.Month, 1)[0];
                     regyea = IntToBCD5((uint)(_now.Year - 2000), 1)[0];
