@@ -135,8 +135,8 @@ namespace SelbeRen
             // The status starts with the transmitter-ready bit set and no data waiting.
             m_D_ACIACtrlPortRegister = (byte)ACIA_STATUS.ACIA_TDRE;
 
-            m_nInterruptEnabledArray = bInterruptEnabled;
-            m_nInterruptMaskArray = m_nInterruptMask;
+            m_bACIAInterruptEnabled = bInterruptEnabled;
+            m_nACIAInterruptMask = m_nInterruptMask;
 
             for (iIndex = 0; iIndex < 16; iIndex++)
             {
@@ -598,8 +598,8 @@ namespace SelbeRen
         Byte m_ACIA_CommandRegister;
         Byte m_ACIA_StatusRegister;
 
-        Boolean m_nInterruptEnabledArray;
-        UInt32 m_nInterruptMaskArray;
+        Boolean m_bACIAInterruptEnabled;
+        UInt32 m_nACIAInterruptMask;
 
         /// <summary>
         /// Runs on a serial-port event thread rather than the emulation thread. Under the lock
