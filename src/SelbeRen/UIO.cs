@@ -12,7 +12,7 @@ namespace SelbeRen
     /// </summary>
     class UIO : IODevice
     {
-        public ACIAConfig aciaConfigurations = new ACIAConfig();
+        public ACIAConfig aciaConfiguration = new ACIAConfig();
 
         /// <summary>
         /// Replaced at init and set to null after a failed open. Readers check for null before each
@@ -167,7 +167,7 @@ namespace SelbeRen
                 if (baudRate.Length > 0 && parity.Length > 0 && stopBits.Length > 0 && dataBits.Length > 0 && interruptEnabled.Length > 0)
                 {
                     // Convert.ToInt32 throws on text that is not a number.
-                    aciaConfigurations._baudRate = Convert.ToInt32(baudRate);
+                    aciaConfiguration._baudRate = Convert.ToInt32(baudRate);
 
                     int p = 0;
                     // A parity name not listed here leaves p at 0, which means no parity.
@@ -189,14 +189,14 @@ namespace SelbeRen
                             p = (int)UIO.PARITY.SPACEPARITY;
                             break;
                     }
-                    aciaConfigurations._parity = p;
-                    aciaConfigurations._stopBits = Convert.ToInt16(stopBits);
-                    aciaConfigurations._dataBits = Convert.ToInt16(dataBits);
-                    aciaConfigurations._interuptEnabled = (Convert.ToInt16(interruptEnabled) == 0 ? false : true);
-                    aciaConfigurations._address = serialBaseAddress;
-                    aciaConfigurations._rtsControl = RTSControl;
-                    aciaConfigurations._inputBufferSize = inputBufferSize;
-                    aciaConfigurations._outputBufferSize = outputBufferSize;
+                    aciaConfiguration._parity = p;
+                    aciaConfiguration._stopBits = Convert.ToInt16(stopBits);
+                    aciaConfiguration._dataBits = Convert.ToInt16(dataBits);
+                    aciaConfiguration._interuptEnabled = (Convert.ToInt16(interruptEnabled) == 0 ? false : true);
+                    aciaConfiguration._address = serialBaseAddress;
+                    aciaConfiguration._rtsControl = RTSControl;
+                    aciaConfiguration._inputBufferSize = inputBufferSize;
+                    aciaConfiguration._outputBufferSize = outputBufferSize;
                 }
 
                 // The port is created with its name only. Speed and framing are applied, and the
@@ -305,7 +305,7 @@ namespace SelbeRen
                                 break;
                         }
 
-                        baudrate = aciaConfigurations._baudRate;
+                        baudrate = aciaConfiguration._baudRate;
 
                         // The configured rate is mapped as follows: 150 becomes 9600, 600 becomes
                         // 4800, and 110, 300 and 1200 are kept. Anything else, including 9600
