@@ -375,7 +375,7 @@ namespace SelbeRen
                         }
                         // Bit 1 of the status is set to report the transmitter ready right after
                         // configuration.
-                        m_D_ACIACtrlPortRegister = (byte)(m_D_ACIACtrlPortRegister | 0x2);
+                        m_D_ACIACtrlPortRegister = (byte)(m_D_ACIACtrlPortRegister | (byte)ACIA_STATUS.ACIA_TDRE);
                         return;
                     }
                 }
@@ -413,7 +413,7 @@ namespace SelbeRen
                         {
                             if(m_hCommPort.BytesToWrite == 0)
                             {
-                                m_D_ACIACtrlPortRegister |= 0x2;
+                                m_D_ACIACtrlPortRegister |= (byte)ACIA_STATUS.ACIA_TDRE;
                             }
                             else
                             {
@@ -433,10 +433,10 @@ namespace SelbeRen
                                 // byte counted above is still there.
                                 lock (m_hCommPort)
                                 {
-                                    if ((m_D_ACIACtrlPortRegister & 0x1) == 0)
+                                    if ((m_D_ACIACtrlPortRegister & (byte)ACIA_STATUS.ACIA_RDRF) == 0)
                                     {
                                         m_D_ACIADataPortRegister = (Byte)m_hCommPort.ReadByte();
-                                        m_D_ACIACtrlPortRegister |= 0x1;
+                                        m_D_ACIACtrlPortRegister |= (byte)ACIA_STATUS.ACIA_RDRF;
                                     }
                                 }
                             }
@@ -613,11 +613,11 @@ namespace SelbeRen
             {
                 int size = sp.BytesToRead;
 
-                if (size > 0 && (m_D_ACIACtrlPortRegister & 0x1) == 0)
+                if (size > 0 && (m_D_ACIACtrlPortRegister & (byte)ACIA_STATUS.ACIA_RDRF) == 0)
                 {
                     int data = sp.ReadByte();
                     m_D_ACIADataPortRegister = (Byte)data;
-                    m_D_ACIACtrlPortRegister |= 0x1;
+                    m_D_ACIACtrlPortRegister |= (byte)ACIA_STATUS.ACIA_RDRF;
                 }
             }
         }
