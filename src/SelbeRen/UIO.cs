@@ -462,7 +462,7 @@ namespace SelbeRen
                 case 9:
                     // When a disk controller is connected and C-side port B holds 'A' or '@', reads
                     // at offset 9 stream bytes from it. Otherwise they return the character '9'.
-                    if (fd3712 != null && (m_C_PortBDataRegister == (int)'A' || m_C_PortBDataRegister == (int)'@'))
+                    if (fd3712 != null && (m_C_PortBDataRegister == 'A' || m_C_PortBDataRegister == '@'))
                     {
                         b = fd3712.NextByte();
                     }
@@ -556,7 +556,7 @@ namespace SelbeRen
                         // port B is appended to the disk controller's write buffer. Any other
                         // value makes that same write hand all four port data registers to the
                         // controller as a command, so the other three ports must be written first.
-                        if (m_C_PortBDataRegister == (int)'1' || m_C_PortBDataRegister == (int)'0')
+                        if (m_C_PortBDataRegister == '1' || m_C_PortBDataRegister == '0')
                         {
                             if (fd3712 != null)
                             {
@@ -611,12 +611,9 @@ namespace SelbeRen
             SerialPort sp = (SerialPort)sender;
             lock (sp)
             {
-                int size = sp.BytesToRead;
-
-                if (size > 0 && (m_D_ACIACtrlPortRegister & (byte)ACIA_STATUS.ACIA_RDRF) == 0)
+                if (sp.BytesToRead > 0 && (m_D_ACIACtrlPortRegister & (byte)ACIA_STATUS.ACIA_RDRF) == 0)
                 {
-                    int data = sp.ReadByte();
-                    m_D_ACIADataPortRegister = (Byte)data;
+                    m_D_ACIADataPortRegister = (Byte)sp.ReadByte();
                     m_D_ACIACtrlPortRegister |= (byte)ACIA_STATUS.ACIA_RDRF;
                 }
             }
