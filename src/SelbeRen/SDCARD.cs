@@ -261,7 +261,7 @@ namespace SelbeRen
                     sectorBufferIndex = 0;
                     // Only the high nibble picks the command, so 0x20-0x2F read and 0x30-0x3F
                     // write. Others just set the status bits.
-                    if ((b & 0xf0) == 0x20)
+                    if ((b & 0xf0) == (int)Commands.read)
                     {
                         reading = true;
                         writing = false;
@@ -271,7 +271,7 @@ namespace SelbeRen
                             ReadImage();
                         }
                     }
-                    else if ((b & 0xf0) == 0x30)
+                    else if ((b & 0xf0) == (int)Commands.write)
                     {
                         writing = true;
                         reading = false;
