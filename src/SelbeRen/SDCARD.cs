@@ -403,7 +403,6 @@ namespace SelbeRen
             // Only slot 0 is configured.
             int i = 0;
             string fmt = Program.GetConfigurationAttribute(Program.ConfigSection + "/SDCardDisks/Disk", "Format", i.ToString(), "");
-            string path = Program.GetConfigurationAttribute(Program.ConfigSection + "/SDCardDisks/Disk", "Format", i.ToString(), "");
             // Anything other than exactly "RAW" is treated as a 256-byte-per-sector image.
             if (fmt == "RAW")
             {
