@@ -56,7 +56,7 @@ namespace SelbeRen
             public int _outputBufferSize;
             public int _parity;
 
-            public bool _interuptEnabled;
+            public bool _interruptEnabled;
 
         }
 
@@ -568,7 +568,7 @@ namespace SelbeRen
                         newConfig._parity = Convert.ToInt32(parityString);
                         newConfig._stopBits = Convert.ToInt32(stopBitsString);
                         newConfig._dataBits = Convert.ToInt32(dataBitsString);
-                        newConfig._interuptEnabled = (Convert.ToInt32(interruptEnabledString) == 0 ? false : true);
+                        newConfig._interruptEnabled = (Convert.ToInt32(interruptEnabledString) == 0 ? false : true);
                         newConfig._address = curAddress;
                         newConfig._rtsControl = handshake;
                         newConfig._inputBufferSize = defaultInput;

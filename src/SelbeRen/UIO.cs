@@ -47,7 +47,7 @@ namespace SelbeRen
             public int _inputBufferSize = 0;
             public int _outputBufferSize = 0;
             public int _parity = 0;
-            public bool _interuptEnabled = false;
+            public bool _interruptEnabled = false;
         }
 
         enum FILE_TYPE
@@ -192,7 +192,7 @@ namespace SelbeRen
                     aciaConfiguration._parity = p;
                     aciaConfiguration._stopBits = Convert.ToInt16(stopBits);
                     aciaConfiguration._dataBits = Convert.ToInt16(dataBits);
-                    aciaConfiguration._interuptEnabled = (Convert.ToInt16(interruptEnabled) == 0 ? false : true);
+                    aciaConfiguration._interruptEnabled = (Convert.ToInt16(interruptEnabled) == 0 ? false : true);
                     aciaConfiguration._address = serialBaseAddress;
                     aciaConfiguration._rtsControl = RTSControl;
                     aciaConfiguration._inputBufferSize = inputBufferSize;
